@@ -1,0 +1,18 @@
+namespace TorsaNix.Network.ScalableServer
+{
+    /// <summary>
+    /// Unknown is 0, so an unset PresenceStatus reads as Unknown.
+    /// </summary>
+    public enum PresenceStatus
+    {
+        Unknown,
+        Absent,
+        Away,
+        Present
+    }
+
+    public interface IPresenceSubscriber
+    {
+        void UpdatePresence(int playerWWWId, PresenceStatus newStatus);
+    }
+}
