@@ -85,11 +85,11 @@ namespace com.zenmerix.@async {
 		}
 
 		public const int PlayersFieldNumber = 3;
-		private static readonly pb::FieldCodec<global::com.zenmerix.async.Player> _repeated_players_codec
-			= pb::FieldCodec.ForMessage(26, global::com.zenmerix.@async.Player.Parser);
-		private readonly pbc::RepeatedField<global::com.zenmerix.async.Player> players_ = new pbc::RepeatedField<global::com.zenmerix.async.Player>();
+		private static readonly pb::FieldCodec<global::com.zenmerix.Player> _repeated_players_codec
+			= pb::FieldCodec.ForMessage(26, global::com.zenmerix.Player.Parser);
+		private readonly pbc::RepeatedField<global::com.zenmerix.Player> players_ = new pbc::RepeatedField<global::com.zenmerix.Player>();
 		[global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-		public pbc::RepeatedField<global::com.zenmerix.async.Player> Players {
+		public pbc::RepeatedField<global::com.zenmerix.Player> Players {
 			get { return players_; }
 		}
 

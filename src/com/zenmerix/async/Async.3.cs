@@ -16,26 +16,26 @@ namespace com.zenmerix.async {
     /// factory.
     /// </summary>
     private static readonly pb::MessageParser<LobbyStartGameDeniedRequest> _parser = new pb::MessageParser<LobbyStartGameDeniedRequest>(() => new LobbyStartGameDeniedRequest());
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<LobbyStartGameDeniedRequest> Parser { get { return _parser; } }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       // Index 73 is this message's position among the message types of AsyncReflection.Descriptor.
       // It has to follow the order in which the messages are declared there.
       get { return global::com.zenmerix.async.AsyncReflection.Descriptor.MessageTypes[73]; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public LobbyStartGameDeniedRequest() {
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public LobbyStartGameDeniedRequest(LobbyStartGameDeniedRequest other) : this() {
       gameId_ = other.gameId_;
       cause_ = other.cause_;
@@ -43,7 +43,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public LobbyStartGameDeniedRequest Clone() {
       return new LobbyStartGameDeniedRequest(this);
     }
@@ -51,7 +51,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "game_id" field.</summary>
     public const int GameIdFieldNumber = 1;
     private long gameId_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public long GameId {
       get { return gameId_; }
       set {
@@ -66,7 +66,7 @@ namespace com.zenmerix.async {
     /// as.
     /// </summary>
     private global::com.zenmerix.async.LobbyStartGameDeniedRequest.Types.StartError cause_ = global::com.zenmerix.async.LobbyStartGameDeniedRequest.Types.StartError.Reserved;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public global::com.zenmerix.async.LobbyStartGameDeniedRequest.Types.StartError Cause {
       get { return cause_; }
       set {
@@ -74,13 +74,13 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       // The as cast turns any other type into null, which the typed Equals rejects.
       return Equals(other as LobbyStartGameDeniedRequest);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(LobbyStartGameDeniedRequest other) {
       if (ReferenceEquals(other, null)) {
         return false;
@@ -94,7 +94,7 @@ namespace com.zenmerix.async {
       return Equals(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       // Default fields add nothing to the hash. A message with every field at its default and no
       // unknown fields hashes to 1.
@@ -107,13 +107,13 @@ namespace com.zenmerix.async {
       return hash;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override string ToString() {
       // The diagnostic JSON leaves out fields that hold their default.
       return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
       // Fields holding zero are not written at all. A reader therefore cannot tell an unset field
       // from one set to zero, and a message sent with no cause is read back with Cause as
@@ -135,7 +135,7 @@ namespace com.zenmerix.async {
     /// CalculateSize must count exactly the bytes WriteTo emits, under the same conditions, because
     /// the two are used together to size the serialized output.
     /// </summary>
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
       if (GameId != 0L) {
@@ -153,7 +153,7 @@ namespace com.zenmerix.async {
       return size;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(LobbyStartGameDeniedRequest other) {
       if (other == null) {
         return;
@@ -169,7 +169,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(pb::CodedInputStream input) {
       uint tag;
       // ReadTag returns 0 at the end of the input, which ends the loop. A tag is the field number
@@ -198,7 +198,7 @@ namespace com.zenmerix.async {
 
     #region Nested types
     /// <summary>Container for nested types declared in the LobbyStartGameDeniedRequest message type.</summary>
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static class Types {
       public enum StartError {
         /// <summary>
@@ -225,24 +225,24 @@ namespace com.zenmerix.async {
     private pb::UnknownFieldSet _unknownFields;
 
     private static readonly pb::MessageParser<PlayerReplacedRequest> _parser = new pb::MessageParser<PlayerReplacedRequest>(() => new PlayerReplacedRequest());
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<PlayerReplacedRequest> Parser { get { return _parser; } }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       get { return global::com.zenmerix.async.AsyncReflection.Descriptor.MessageTypes[74]; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public PlayerReplacedRequest() {
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public PlayerReplacedRequest(PlayerReplacedRequest other) : this() {
       gameId_ = other.gameId_;
       playerId_ = other.playerId_;
@@ -251,7 +251,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public PlayerReplacedRequest Clone() {
       return new PlayerReplacedRequest(this);
     }
@@ -259,7 +259,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "game_id" field.</summary>
     public const int GameIdFieldNumber = 1;
     private long gameId_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public long GameId {
       get { return gameId_; }
       set {
@@ -270,7 +270,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "player_id" field.</summary>
     public const int PlayerIdFieldNumber = 2;
     private int playerId_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public int PlayerId {
       get { return playerId_; }
       set {
@@ -281,7 +281,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "become_robot" field.</summary>
     public const int BecomeRobotFieldNumber = 3;
     private bool becomeRobot_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool BecomeRobot {
       get { return becomeRobot_; }
       set {
@@ -296,7 +296,7 @@ namespace com.zenmerix.async {
     /// value, which is never written.
     /// </summary>
     private global::com.zenmerix.async.PlayerTimeoutRequest.Types.PlayerStatus status_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public global::com.zenmerix.async.PlayerTimeoutRequest.Types.PlayerStatus Status {
       get { return status_; }
       set {
@@ -304,12 +304,12 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       return Equals(other as PlayerReplacedRequest);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(PlayerReplacedRequest other) {
       if (ReferenceEquals(other, null)) {
         return false;
@@ -324,7 +324,7 @@ namespace com.zenmerix.async {
       return Equals(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
       if (GameId != 0L) hash ^= GameId.GetHashCode();
@@ -337,12 +337,12 @@ namespace com.zenmerix.async {
       return hash;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override string ToString() {
       return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
       if (GameId != 0L) {
         output.WriteRawTag(8);
@@ -369,7 +369,7 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
       if (GameId != 0L) {
@@ -391,7 +391,7 @@ namespace com.zenmerix.async {
       return size;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(PlayerReplacedRequest other) {
       if (other == null) {
         return;
@@ -411,7 +411,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(pb::CodedInputStream input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
@@ -452,30 +452,30 @@ namespace com.zenmerix.async {
     private pb::UnknownFieldSet _unknownFields;
 
     private static readonly pb::MessageParser<LeaveSyncGameRequest> _parser = new pb::MessageParser<LeaveSyncGameRequest>(() => new LeaveSyncGameRequest());
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<LeaveSyncGameRequest> Parser { get { return _parser; } }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       get { return global::com.zenmerix.async.AsyncReflection.Descriptor.MessageTypes[75]; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public LeaveSyncGameRequest() {
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public LeaveSyncGameRequest(LeaveSyncGameRequest other) : this() {
       gameId_ = other.gameId_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public LeaveSyncGameRequest Clone() {
       return new LeaveSyncGameRequest(this);
     }
@@ -483,7 +483,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "game_id" field.</summary>
     public const int GameIdFieldNumber = 1;
     private long gameId_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public long GameId {
       get { return gameId_; }
       set {
@@ -491,12 +491,12 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       return Equals(other as LeaveSyncGameRequest);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(LeaveSyncGameRequest other) {
       if (ReferenceEquals(other, null)) {
         return false;
@@ -508,7 +508,7 @@ namespace com.zenmerix.async {
       return Equals(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
       if (GameId != 0L) hash ^= GameId.GetHashCode();
@@ -518,12 +518,12 @@ namespace com.zenmerix.async {
       return hash;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override string ToString() {
       return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
       if (GameId != 0L) {
         output.WriteRawTag(8);
@@ -534,7 +534,7 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
       if (GameId != 0L) {
@@ -546,7 +546,7 @@ namespace com.zenmerix.async {
       return size;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(LeaveSyncGameRequest other) {
       if (other == null) {
         return;
@@ -557,7 +557,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(pb::CodedInputStream input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
@@ -582,30 +582,30 @@ namespace com.zenmerix.async {
     private pb::UnknownFieldSet _unknownFields;
 
     private static readonly pb::MessageParser<ResumeSyncGameRequest> _parser = new pb::MessageParser<ResumeSyncGameRequest>(() => new ResumeSyncGameRequest());
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<ResumeSyncGameRequest> Parser { get { return _parser; } }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       get { return global::com.zenmerix.async.AsyncReflection.Descriptor.MessageTypes[76]; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public ResumeSyncGameRequest() {
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public ResumeSyncGameRequest(ResumeSyncGameRequest other) : this() {
       gameId_ = other.gameId_;
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public ResumeSyncGameRequest Clone() {
       return new ResumeSyncGameRequest(this);
     }
@@ -613,7 +613,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "game_id" field.</summary>
     public const int GameIdFieldNumber = 1;
     private long gameId_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public long GameId {
       get { return gameId_; }
       set {
@@ -621,12 +621,12 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       return Equals(other as ResumeSyncGameRequest);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(ResumeSyncGameRequest other) {
       if (ReferenceEquals(other, null)) {
         return false;
@@ -638,7 +638,7 @@ namespace com.zenmerix.async {
       return Equals(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
       if (GameId != 0L) hash ^= GameId.GetHashCode();
@@ -648,12 +648,12 @@ namespace com.zenmerix.async {
       return hash;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override string ToString() {
       return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
       // This has the same single field, number and type as LeaveSyncGameRequest, so the two encode
       // to identical bytes. Only the context in which they are sent tells them apart.
@@ -666,7 +666,7 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
       if (GameId != 0L) {
@@ -678,7 +678,7 @@ namespace com.zenmerix.async {
       return size;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(ResumeSyncGameRequest other) {
       if (other == null) {
         return;
@@ -689,7 +689,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(pb::CodedInputStream input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {
@@ -714,24 +714,24 @@ namespace com.zenmerix.async {
     private pb::UnknownFieldSet _unknownFields;
 
     private static readonly pb::MessageParser<AnswerInvitationRequest> _parser = new pb::MessageParser<AnswerInvitationRequest>(() => new AnswerInvitationRequest());
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pb::MessageParser<AnswerInvitationRequest> Parser { get { return _parser; } }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
       get { return global::com.zenmerix.async.AsyncReflection.Descriptor.MessageTypes[77]; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
       get { return Descriptor; }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public AnswerInvitationRequest() {
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public AnswerInvitationRequest(AnswerInvitationRequest other) : this() {
       gameId_ = other.gameId_;
       accept_ = other.accept_;
@@ -741,7 +741,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.Clone(other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public AnswerInvitationRequest Clone() {
       return new AnswerInvitationRequest(this);
     }
@@ -749,7 +749,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "game_id" field.</summary>
     public const int GameIdFieldNumber = 1;
     private long gameId_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public long GameId {
       get { return gameId_; }
       set {
@@ -760,7 +760,7 @@ namespace com.zenmerix.async {
     /// <summary>Field number for the "accept" field.</summary>
     public const int AcceptFieldNumber = 2;
     private bool accept_;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Accept {
       get { return accept_; }
       set {
@@ -775,7 +775,7 @@ namespace com.zenmerix.async {
     /// Length directly.
     /// </summary>
     private pb::ByteString userData_ = pb::ByteString.Empty;
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public pb::ByteString UserData {
       get { return userData_; }
       set {
@@ -784,12 +784,12 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override bool Equals(object other) {
       return Equals(other as AnswerInvitationRequest);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public bool Equals(AnswerInvitationRequest other) {
       if (ReferenceEquals(other, null)) {
         return false;
@@ -804,7 +804,7 @@ namespace com.zenmerix.async {
       return Equals(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override int GetHashCode() {
       int hash = 1;
       if (GameId != 0L) hash ^= GameId.GetHashCode();
@@ -816,12 +816,12 @@ namespace com.zenmerix.async {
       return hash;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public override string ToString() {
       return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void WriteTo(pb::CodedOutputStream output) {
       if (GameId != 0L) {
         output.WriteRawTag(8);
@@ -844,7 +844,7 @@ namespace com.zenmerix.async {
       }
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public int CalculateSize() {
       int size = 0;
       if (GameId != 0L) {
@@ -864,7 +864,7 @@ namespace com.zenmerix.async {
       return size;
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(AnswerInvitationRequest other) {
       if (other == null) {
         return;
@@ -882,7 +882,7 @@ namespace com.zenmerix.async {
       _unknownFields = pb::UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
     }
 
-    [st::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    [st::Diagnostics.DebuggerNonUserCodeAttribute]
     public void MergeFrom(pb::CodedInputStream input) {
       uint tag;
       while ((tag = input.ReadTag()) != 0) {

@@ -502,9 +502,9 @@ public sealed class AsyncIgnoreAddedRequest : pb::IMessage<AsyncIgnoreAddedReque
 
   /// <summary>Field number for the "added_ignore" field.</summary>
   public const int AddedIgnoreFieldNumber = 1;
-  private com.zenmerix.async.Player addedIgnore_;
+  private com.zenmerix.Player addedIgnore_;
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public com.zenmerix.async.Player AddedIgnore {
+  public com.zenmerix.Player AddedIgnore {
     get { return addedIgnore_; }
     set {
       addedIgnore_ = value;
@@ -575,7 +575,7 @@ public sealed class AsyncIgnoreAddedRequest : pb::IMessage<AsyncIgnoreAddedReque
       // Created only when the source has the field, so an absent field stays null and is not
       // written.
       if (addedIgnore_ == null) {
-        addedIgnore_ = new com.zenmerix.async.Player();
+        addedIgnore_ = new com.zenmerix.Player();
       }
       AddedIgnore.MergeFrom(other.AddedIgnore);
     }
@@ -592,7 +592,7 @@ public sealed class AsyncIgnoreAddedRequest : pb::IMessage<AsyncIgnoreAddedReque
           break;
         case 10: {
           if (addedIgnore_ == null) {
-            addedIgnore_ = new com.zenmerix.async.Player();
+            addedIgnore_ = new com.zenmerix.Player();
           }
           input.ReadMessage(addedIgnore_);
           break;

@@ -497,11 +497,11 @@ namespace com.zenmerix.async {
     /// Field number for the "PartnerUser" field.
     /// </summary>
     public const int PartnerUserFieldNumber = 8;
-    private global::com.zenmerix.async.PartnerUser partnerUser_;
+    private global::com.zenmerix.PartnerUser partnerUser_;
     /// <summary>
     ///When a player cancels his subscription, players linked to this store account (he owns) can keep contacting the player
     /// </summary>
-    public global::com.zenmerix.async.PartnerUser PartnerUser {
+    public global::com.zenmerix.PartnerUser PartnerUser {
       get {
         return partnerUser_;
       }
@@ -514,11 +514,11 @@ namespace com.zenmerix.async {
     /// Field number for the "Avatar" field.
     /// </summary>
     public const int AvatarFieldNumber = 9;
-    private global::com.zenmerix.async.Avatar avatar_;
+    private global::com.zenmerix.Avatar avatar_;
     /// <summary>
     /// Getter / Setter
     /// </summary>
-    public global::com.zenmerix.async.Avatar Avatar {
+    public global::com.zenmerix.Avatar Avatar {
       get {
         return avatar_;
       }
@@ -708,13 +708,13 @@ namespace com.zenmerix.async {
         // A sub-message merges field by field into the existing one rather than replacing it. A
         // null target is created first so there is something to merge into.
         if (partnerUser_ == null) {
-          partnerUser_ = new global::com.zenmerix.async.PartnerUser();
+          partnerUser_ = new global::com.zenmerix.PartnerUser();
         }
         PartnerUser.MergeFrom(other.PartnerUser);
       }
       if (other.avatar_ != null) {
         if (avatar_ == null) {
-          avatar_ = new global::com.zenmerix.async.Avatar();
+          avatar_ = new global::com.zenmerix.Avatar();
         }
         Avatar.MergeFrom(other.Avatar);
       }
@@ -763,14 +763,14 @@ namespace com.zenmerix.async {
             // If this field occurs more than once in the input, the occurrences are merged into
             // one object instead of the last one winning.
             if (partnerUser_ == null) {
-              partnerUser_ = new global::com.zenmerix.async.PartnerUser();
+              partnerUser_ = new global::com.zenmerix.PartnerUser();
             }
             input.ReadMessage(partnerUser_);
             break;
           }
           case 74: {
             if (avatar_ == null) {
-              avatar_ = new global::com.zenmerix.async.Avatar();
+              avatar_ = new global::com.zenmerix.Avatar();
             }
             input.ReadMessage(avatar_);
             break;
@@ -858,13 +858,13 @@ namespace com.zenmerix.async {
     /// Codec tag 18 is field 2 with wire type 2. Each Player is written as its own tagged,
     /// length-prefixed entry, so an empty list writes nothing.
     /// </summary>
-    private static readonly pb::FieldCodec<global::com.zenmerix.async.Player> _repeated_players_codec
-        = pb::FieldCodec.ForMessage(18, global::com.zenmerix.async.Player.Parser);
-    private readonly pbc::RepeatedField<global::com.zenmerix.async.Player> players_ = new pbc::RepeatedField<global::com.zenmerix.async.Player>();
+    private static readonly pb::FieldCodec<global::com.zenmerix.Player> _repeated_players_codec
+        = pb::FieldCodec.ForMessage(18, global::com.zenmerix.Player.Parser);
+    private readonly pbc::RepeatedField<global::com.zenmerix.Player> players_ = new pbc::RepeatedField<global::com.zenmerix.Player>();
     /// <summary>
     /// Getter / Setter
     /// </summary>
-    public pbc::RepeatedField<global::com.zenmerix.async.Player> Players {
+    public pbc::RepeatedField<global::com.zenmerix.Player> Players {
       get {
         return players_;
       }

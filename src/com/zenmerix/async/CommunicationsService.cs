@@ -58,8 +58,8 @@ namespace com.zenmerix.async {
     }
 
     public const int SenderFieldNumber = 3;
-    private global::com.zenmerix.async.Player sender_;
-    public global::com.zenmerix.async.Player Sender {
+    private global::com.zenmerix.Player sender_;
+    public global::com.zenmerix.Player Sender {
       get { return sender_; }
       set {
         sender_ = value;
@@ -180,7 +180,7 @@ namespace com.zenmerix.async {
       }
       if (other.sender_ != null) {
         if (sender_ == null) {
-          sender_ = new global::com.zenmerix.async.Player();
+          sender_ = new global::com.zenmerix.Player();
         }
         Sender.MergeFrom(other.Sender);
       }
@@ -214,7 +214,7 @@ namespace com.zenmerix.async {
             // If field 3 appears more than once, later copies merge into the same Player instead
             // of replacing it.
             if (sender_ == null) {
-              sender_ = new global::com.zenmerix.async.Player();
+              sender_ = new global::com.zenmerix.Player();
             }
             input.ReadMessage(sender_);
             break;
@@ -479,8 +479,8 @@ namespace com.zenmerix.async {
     }
 
     public const int SenderFieldNumber = 3;
-    private global::com.zenmerix.async.Player sender_;
-    public global::com.zenmerix.async.Player Sender {
+    private global::com.zenmerix.Player sender_;
+    public global::com.zenmerix.Player Sender {
       get { return sender_; }
       set {
         sender_ = value;
@@ -617,7 +617,7 @@ namespace com.zenmerix.async {
       }
       if (other.sender_ != null) {
         if (sender_ == null) {
-          sender_ = new global::com.zenmerix.async.Player();
+          sender_ = new global::com.zenmerix.Player();
         }
         Sender.MergeFrom(other.Sender);
       }
@@ -649,7 +649,7 @@ namespace com.zenmerix.async {
           }
           case 26: {
             if (sender_ == null) {
-              sender_ = new global::com.zenmerix.async.Player();
+              sender_ = new global::com.zenmerix.Player();
             }
             // Repeated occurrences of the sender merge into one Player, as in the other messages.
             input.ReadMessage(sender_);

@@ -72,9 +72,9 @@ namespace com.zenmerix.async {
 
     /// <summary>Field number for the "sender" field.</summary>
     public const int SenderFieldNumber = 4;
-    private com.zenmerix.async.Player sender_;
+    private com.zenmerix.Player sender_;
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-    public com.zenmerix.async.Player Sender {
+    public com.zenmerix.Player Sender {
       get { return sender_; }
       set {
         sender_ = value;
@@ -261,7 +261,7 @@ namespace com.zenmerix.async {
         // Sender is merged field by field into the existing Player, or into a new one if none is
         // set, so fields this side already holds survive unless the other side sets them.
         if (sender_ == null) {
-          sender_ = new com.zenmerix.async.Player();
+          sender_ = new com.zenmerix.Player();
         }
         Sender.MergeFrom(other.Sender);
       }
@@ -304,7 +304,7 @@ namespace com.zenmerix.async {
           // than replacing it, the same as MergeFrom(ClientChatBlockedRequest) does.
           case 34: {
             if (sender_ == null) {
-              sender_ = new com.zenmerix.async.Player();
+              sender_ = new com.zenmerix.Player();
             }
             input.ReadMessage(sender_);
             break;
