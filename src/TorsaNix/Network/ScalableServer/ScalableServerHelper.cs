@@ -143,8 +143,8 @@ namespace TorsaNix.Network.ScalableServer
                 }
                 catch (Exception err)
                 {
-                    SyroMex.Error(_kModuleName, name + " not found");
-                    SyroMex.LogException(err, "AsyncMessageHelper");
+                    GalterixLogger.Error(_kModuleName, name + " not found");
+                    GalterixLogger.LogException(err, "AsyncMessageHelper");
                 }
             }
             return null;
@@ -176,7 +176,7 @@ namespace TorsaNix.Network.ScalableServer
                 }
                 catch (Exception e)
                 {
-                    SyroMex.Error(_kModuleName, () => e.ToString());
+                    GalterixLogger.Error(_kModuleName, () => e.ToString());
                 }
             }
             return result;

@@ -8,7 +8,9 @@ namespace TorsaNix.Network.ScalableServer
         Unknown,
         Absent,
         Away,
-        Present
+        Present,
+        InMultiplayer,
+        Online
     }
 
     public interface IPresenceSubscriber

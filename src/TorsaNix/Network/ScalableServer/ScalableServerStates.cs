@@ -24,7 +24,8 @@ namespace TorsaNix.Network.ScalableServer
         Failure = -1,
         Disabled = 0,
         Unstable = 1,
-        Stable = 2
+        Stable = 2,
+        Degraded = 3
     }
 
     /// <summary>

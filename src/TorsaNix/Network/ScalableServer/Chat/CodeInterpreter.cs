@@ -50,7 +50,7 @@ namespace TorsaNix.Network.ScalableServer.Chat
 			// An unknown code keeps the original text and only logs a warning.
 			if (!_codeToTranslationKeys.TryGetValue(entry.CodeSystem, out translationKey))
 			{
-				AsmoLogger.Warning("CodeInterpreter", new AsmoLogger.LazyString(() => string.Format("Code server not found {0}", entry.CodeSystem)));
+				GalterixLogger.Warning("CodeInterpreter", () => string.Format("Code server not found {0}", entry.CodeSystem));
 				return;
 			}
 
@@ -67,7 +67,7 @@ namespace TorsaNix.Network.ScalableServer.Chat
 			string translationKey;
 			if (!_codeToTranslationKeys.TryGetValue(codeSystem, out translationKey))
 			{
-				AsmoLogger.Warning("CodeInterpreter", new AsmoLogger.LazyString(() => string.Format("Code server not found {0}", codeSystem)));
+				GalterixLogger.Warning("CodeInterpreter", () => string.Format("Code server not found {0}", codeSystem));
 				return message;
 			}
 
