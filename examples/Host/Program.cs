@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 using System.Threading;
 using TorsaNix.Foundation;
+using TorsaNix.Network.ScalableServer;
 using TorsaNix.Stubs.Servers;
 using TorsaNix.UserInterface;
 using UnityEngine;
@@ -60,6 +62,12 @@ namespace TorsaNix.Examples.Host
                     var player = core.ScalableServerManager.AuthenticationWorkflow.AuthenticatedPlayer;
                     Console.WriteLine($"Signed in as {core.OAuthGate.UserDetails.LoginName} (user {core.OAuthGate.UserDetails.UserId})");
                     Console.WriteLine($"Authenticated on the scalable server as {player.Name} (player {player.WWWId})");
+
+                    var lobby = core.ScalableServerManager.LobbyWorkflow;
+                    bool? entered = null;
+                    lobby.EnterLobby(success => entered = success);
+                    RunFramesUntil(() => entered == false || (lobby.LobbyState == LobbyState.InLobby && lobby.LobbyPlayers.Count > 0));
+                    Console.WriteLine($"In the lobby: {string.Join(", ", lobby.LobbyPlayers.Select(p => p.Name))}");
                 }
                 else
                 {

@@ -19,7 +19,7 @@ using Google.Protobuf;
 
 namespace TorsaNix.Stubs.Servers
 {
-    public class GameServerStandIn : IDisposable
+    public partial class GameServerStandIn : IDisposable
     {
         private readonly TcpListener _listener;
         private readonly X509Certificate2 _certificate;
@@ -132,7 +132,11 @@ namespace TorsaNix.Stubs.Servers
             }
             finally
             {
-                lock (_clients) _clients.Remove(client);
+                lock (_clients)
+                {
+                    _clients.Remove(client);
+                    Left(client);
+                }
                 client.Close();
             }
         }
@@ -152,13 +156,13 @@ namespace TorsaNix.Stubs.Servers
                         return;
                     }
                     client.User = user;
-                    client.Player = new Player { Name = user.Login, WWWId = user.UserId };
+                    client.Player = KnownPlayer(user);
                     client.Send(id, new Message { RequestNumber = 406, AsyncConnectedRequest = new AsyncConnectedRequest { Session = new Session { Id = ++_sessionCount }, Player = client.Player } });
+                    PresenceChanged(client.Player.WWWId);
                     return;
                 case 401:
                     // The session ends; the client closes the connection.
-                    client.User = null;
-                    client.Player = null;
+                    Left(client);
                     return;
                 case 777:
                     if (AnswerPings)
@@ -171,7 +175,10 @@ namespace TorsaNix.Stubs.Servers
             if (client.Player == null)
             {
                 client.Send(id, new Message { RequestNumber = 407, AsyncConnectionErrorRequest = new AsyncConnectionErrorRequest { Code = AsyncConnectionErrorRequest.Types.ConnectionError.NeedAuthentication } });
+                return;
             }
+            HandleAuthenticated(client, id, message);
+            SendStatisticsIfChanged();
         }
 
         private class Client
@@ -188,6 +195,12 @@ namespace TorsaNix.Stubs.Servers
             public SslStream Stream { get; }
             public UserAccount User;
             public Player Player;
+            public bool InLobby;
+            public bool PresenceSubscribed;
+            public bool StatisticsSubscribed;
+            public bool ObservableGamesSubscribed;
+            public long SwitchedGameId;
+            public readonly HashSet<int> PresenceRegistered = new HashSet<int>();
 
             public void Send(long id, Message message)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using TorsaNix.Foundation;
@@ -20,11 +21,13 @@ namespace TorsaNix.Tests
     {
         public static readonly UserAccount Alice = new UserAccount { UserId = 1001, Login = "alice", Password = "alice-pw", Coppa = true };
         public static readonly UserAccount Bob = new UserAccount { UserId = 1002, Login = "bob", Password = "bob-pw" };
+        public static readonly UserAccount Carol = new UserAccount { UserId = 1003, Login = "carol", Password = "carol-pw" };
 
-        public readonly WebApiStandIn WebApi = new WebApiStandIn(new[] { Alice, Bob });
+        public readonly WebApiStandIn WebApi = new WebApiStandIn(new[] { Alice, Bob, Carol });
         public readonly GameServerStandIn GameServer;
         public readonly NetworkParameters Settings;
         public readonly CoreApplication Core;
+        private readonly List<Peer> _peers = new List<Peer>();
 
         public Online(Func<string, UserAccount> userForToken = null, string pin = null, float pingDelay = 30, float reconnectDelay = 1)
         {
@@ -76,7 +79,19 @@ namespace TorsaNix.Tests
         }
 
         /// <summary>
-        /// Runs frames until the condition holds, failing after the given seconds.
+        /// Another player's client, signed in and online.
+        /// </summary>
+        public Peer AddPeer(UserAccount user)
+        {
+            var peer = new Peer(Settings, user);
+            _peers.Add(peer);
+            RunUntil(() => peer.Online.HasValue);
+            Assert.True(peer.Online);
+            return peer;
+        }
+
+        /// <summary>
+        /// Runs frames (of this client and of the peers) until the condition holds, failing after the given seconds.
         /// </summary>
         public void RunUntil(Func<bool> condition, double seconds = 10)
         {
@@ -85,6 +100,7 @@ namespace TorsaNix.Tests
             {
                 Assert.True(clock.Elapsed.TotalSeconds < seconds, "timed out");
                 EngineLoop.Frame();
+                _peers.ForEach(peer => peer.Frame());
                 Thread.Sleep(5);
             }
         }
@@ -102,6 +118,7 @@ namespace TorsaNix.Tests
                 EngineLoop.Quit();
             }
             EngineLoop.Reset();
+            _peers.ForEach(peer => peer.Dispose());
             GameServer.Dispose();
             WebApi.Dispose();
         }
