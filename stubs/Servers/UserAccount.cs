@@ -7,5 +7,6 @@ namespace TorsaNix.Stubs.Servers
         public string Login;
         public string Password;
         public bool Coppa;
+        public string Email;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's web API (HTTP on 127.0.0.1): sign-in with the users its caller gives.
+// Stand-in for the game's web API (HTTP on 127.0.0.1): sign-in with the users its caller gives, and the API's endpoints.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 
 namespace TorsaNix.Stubs.Servers
 {
-    public class WebApiStandIn : IDisposable
+    public partial class WebApiStandIn : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly List<UserAccount> _users;
@@ -101,7 +101,10 @@ namespace TorsaNix.Stubs.Servers
                     : Data(new JsonObject { ["user_id"] = user.UserId, ["login"] = user.Login, ["coppa"] = user.Coppa });
             }
 
-            return Error(404, "not_found", $"No endpoint {method} {path}");
+            lock (_accounts)
+            {
+                return Api(method, path, query, body, user) ?? Error(404, "not_found", $"No endpoint {method} {path}");
+            }
         }
 
         private (int, JsonObject) Token(JsonObject body)
@@ -133,7 +136,7 @@ namespace TorsaNix.Stubs.Servers
             return (200, new JsonObject { ["error"] = false, ["status"] = 200, ["data"] = data });
         }
 
-        private static (int, JsonObject) Error(int status, string error, string description, int errorCode = 0)
+        private static (int, JsonObject) Error(int status, string error, string description, string errorCode = null)
         {
             return (status, new JsonObject { ["error"] = error, ["error_description"] = description, ["error_code"] = errorCode });
         }

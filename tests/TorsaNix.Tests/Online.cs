@@ -20,7 +20,7 @@ namespace TorsaNix.Tests
     public sealed class Online : IDisposable
     {
         public static readonly UserAccount Alice = new UserAccount { UserId = 1001, Login = "alice", Password = "alice-pw", Coppa = true };
-        public static readonly UserAccount Bob = new UserAccount { UserId = 1002, Login = "bob", Password = "bob-pw" };
+        public static readonly UserAccount Bob = new UserAccount { UserId = 1002, Login = "bob", Password = "bob-pw", Email = "bob@example.com" };
         public static readonly UserAccount Carol = new UserAccount { UserId = 1003, Login = "carol", Password = "carol-pw" };
 
         public readonly WebApiStandIn WebApi = new WebApiStandIn(new[] { Alice, Bob, Carol });

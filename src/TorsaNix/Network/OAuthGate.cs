@@ -149,33 +149,52 @@ namespace TorsaNix.Network
         /// </summary>
         private void Send(HttpMethod method, string path, string bearerToken, Dictionary<string, object> body, Action<Dictionary<string, object>, OAuthError> onComplete)
         {
+            Send(method, path, bearerToken, body == null ? null : MiniJSON.Json.Serialize(body), (status, text, exception) =>
+            {
+                if (exception != null)
+                {
+                    onComplete(null, new OAuthError("network_error", exception.GetBaseException().Message));
+                    return;
+                }
+                var response = MiniJSON.Json.Deserialize(text) as Dictionary<string, object>;
+                onComplete(response, status >= 200 && status < 300 && response != null ? null
+                    : new OAuthError(response?.GetValueOrDefault("error") as string ?? status.ToString(), response?.GetValueOrDefault("error_description") as string));
+            });
+        }
+
+        /// <summary>
+        /// Sends a request with a JSON body (or none) to the web API and hands the reply's HTTP
+        /// status and text, or the exception that stopped it, to onComplete on the main thread.
+        /// </summary>
+        internal void Send(HttpMethod method, string path, string bearerToken, string jsonBody, Action<int, string, Exception> onComplete)
+        {
             var request = new HttpRequestMessage(method, _networkParameters.WebApiBaseUrl + path);
             if (bearerToken != null)
             {
                 request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             }
-            if (body != null)
+            if (jsonBody != null)
             {
-                request.Content = new StringContent(MiniJSON.Json.Serialize(body), Encoding.UTF8, "application/json");
+                request.Content = new StringContent(jsonBody, Encoding.UTF8, "application/json");
             }
 
             _httpClient.SendAsync(request).ContinueWith(async (Task<HttpResponseMessage> task) =>
             {
-                Dictionary<string, object> response = null;
-                OAuthError error;
+                int status = 0;
+                string text = null;
+                Exception exception = null;
                 try
                 {
                     HttpResponseMessage message = task.Result;
-                    response = MiniJSON.Json.Deserialize(await message.Content.ReadAsStringAsync()) as Dictionary<string, object>;
-                    error = message.IsSuccessStatusCode && response != null ? null
-                        : new OAuthError(response?.GetValueOrDefault("error") as string ?? ((int)message.StatusCode).ToString(), response?.GetValueOrDefault("error_description") as string);
+                    status = (int)message.StatusCode;
+                    text = await message.Content.ReadAsStringAsync();
                 }
                 catch (Exception ex)
                 {
                     GalterixLogger.LogException(ex, _kModuleName);
-                    error = new OAuthError("network_error", ex.GetBaseException().Message);
+                    exception = ex;
                 }
-                EventManager.Instance.QueueEvent(onComplete, response, error);
+                EventManager.Instance.QueueEvent(() => onComplete(status, text, exception));
             });
         }
     }

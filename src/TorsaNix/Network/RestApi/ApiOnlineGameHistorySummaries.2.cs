@@ -75,7 +75,7 @@ namespace TorsaNix.Network.RestApi
 
 		public override int GetHashCode()
 		{
-			return (_summaries != null ? _summaries.GetHashCode() : 0);
+			return (_summaries != null ? _summaries.Aggregate(0, (hash, game) => hash ^ game.GetHashCode()) : 0);
 		}
 
 		[Serializable]

@@ -45,6 +45,7 @@ namespace TorsaNix.Network.RestApi
     /// </summary>
     [System.Flags]
     public enum GameStatus {
+        none = 0,
         reserved = 1,
         ended = 2,
         disconnected = 4,

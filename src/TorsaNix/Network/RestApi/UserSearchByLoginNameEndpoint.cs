@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TorsaNix.User.Search;
 using UnityEngine.Networking;
 
 namespace TorsaNix.Network.RestApi
