@@ -15,7 +15,7 @@ namespace TorsaNix.Tests
         /// <summary>
         /// Alice invites Bob, who accepts: the game starts with Alice to play.
         /// </summary>
-        private static long PlayWithBob(Online online, Peer bob, byte[] initialState)
+        internal static long PlayWithBob(Online online, Peer bob, byte[] initialState)
         {
             ScalableServerManager manager = online.Core.ScalableServerManager;
             var answers = new List<bool>();

@@ -29,7 +29,7 @@ namespace TorsaNix.Tests
         public readonly CoreApplication Core;
         private readonly List<Peer> _peers = new List<Peer>();
 
-        public Online(Func<string, UserAccount> userForToken = null, string pin = null, float pingDelay = 30, float reconnectDelay = 1)
+        public Online(Func<string, UserAccount> userForToken = null, string pin = null, float pingDelay = 30, float reconnectDelay = 1, CommunityHubSkin skin = null)
         {
             GameServer = new GameServerStandIn(userForToken ?? WebApi.UserForToken);
             Settings = new NetworkParameters
@@ -45,6 +45,7 @@ namespace TorsaNix.Tests
             var gameObject = new GameObject("CoreApplication");
             gameObject.SetActive(false);
             Core = EngineLoop.SetField(gameObject.AddComponent<CoreApplication>(), "_networkParameters", Settings);
+            EngineLoop.SetField(Core, "_communityHubSkin", skin);
             gameObject.SetActive(true);
             EngineLoop.Frame();
         }

@@ -1,4 +1,5 @@
 using System;
+using TorsaNix.UserInterface;
 
 namespace TorsaNix.Foundation
 {
@@ -7,6 +8,16 @@ namespace TorsaNix.Foundation
     /// </summary>
     public class CommunityHubLauncher
     {
+        public CommunityHubLauncher(CommunityHubSkin skin)
+        {
+            communityHubSkin = skin;
+        }
+
+        /// <summary>
+        /// The look of the hub's contents, from the scene's CoreApplication.
+        /// </summary>
+        public CommunityHubSkin communityHubSkin { get; }
+
         public bool IsCommunityHubLaunched { get; private set; }
 
         public event Action communityHubDidStart;

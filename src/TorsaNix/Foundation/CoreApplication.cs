@@ -3,6 +3,7 @@ using TorsaNix.Foundation.Localization;
 using TorsaNix.Network;
 using TorsaNix.Network.RestApi;
 using TorsaNix.Network.ScalableServer;
+using TorsaNix.UserInterface;
 using UnityEngine;
 
 namespace TorsaNix.Foundation
@@ -18,6 +19,9 @@ namespace TorsaNix.Foundation
 
         [SerializeField]
         private OnlineFeature _applicationBaseOnlineFeature;
+
+        [SerializeField]
+        private CommunityHubSkin _communityHubSkin;
 
         public static CoreApplication Instance { get; private set; }
         public static bool IsQuitting { get; private set; }
@@ -49,7 +53,7 @@ namespace TorsaNix.Foundation
             LocalizationManager = new LocalizationManager();
             Preferences = new Preferences();
             CommunityHub = new CommunityHub();
-            CommunityHubLauncher = new CommunityHubLauncher();
+            CommunityHubLauncher = new CommunityHubLauncher(_communityHubSkin);
             OAuthGate = new OAuthGate(_networkParameters);
 
             ScalableServerManager = gameObject.AddComponent<ScalableServerManager>();

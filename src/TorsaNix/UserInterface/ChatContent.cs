@@ -107,7 +107,7 @@ namespace TorsaNix.UserInterface
             
             if (_root == null || _controller == null)
             {
-                TorsaNix.Utils.SyroMex.Debug(_debugModuleName, "Incomplete ChatContent Prefab");
+                TorsaNix.Utils.GalterixLogger.Debug(_debugModuleName, "Incomplete ChatContent Prefab");
                 DisposeDisplayedContent();
                 return;
             }

@@ -192,10 +192,16 @@ namespace TorsaNix.UserInterface
 
         /// <summary>
         /// Connecting unless a chat is set and the user is authenticated. A chat with a GameId
-        /// shows regardless of lobby state; without one, the user must be in the lobby.
+        /// shows regardless of lobby state; without one, the user must be in the lobby. The COPPA
+        /// notice that Init showed stays.
         /// </summary>
         private void UpdateDisplayedContent()
         {
+            if (DisplayedContent == ContentType.COPPA)
+            {
+                return;
+            }
+
             var scalableServerManager = CoreApplication.Instance.ScalableServerManager;
 
             if (_chat == null ||

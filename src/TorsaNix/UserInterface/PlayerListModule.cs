@@ -140,7 +140,7 @@ namespace TorsaNix.UserInterface
 		{
 			_controller = this.GetComponent<PlayersListsContentController> ();
 			if (_controller == null) {
-				SyroMex.Warning (_kModuleName, () => GetType () + " module did not found PlayersListsContentController");
+				GalterixLogger.Warning (_kModuleName, () => GetType () + " module did not found PlayersListsContentController");
 				return;
 			}
 			_controller.AddModule (this, _tabIndex);

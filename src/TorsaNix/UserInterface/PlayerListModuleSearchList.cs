@@ -86,7 +86,7 @@ namespace TorsaNix.UserInterface
 		{
 			if (webError != null)
 			{
-				SyroMex.Error(_kModuleName, () => "Endpoint error " + webError.error);
+				GalterixLogger.Error(_kModuleName, () => "Endpoint error " + webError.error);
                 _controller.HideActivityIndicator();
                 return;
 			}

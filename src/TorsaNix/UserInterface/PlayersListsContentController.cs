@@ -5,10 +5,9 @@ using TorsaNix.Foundation;
 using TorsaNix.Network;
 using TorsaNix.Network.RestApi;
 using TorsaNix.Network.ScalableServer;
-using TorsaNix.Network.ScalableServer.GameWorkflow;
-using TorsaNix.Network.ScalableServer.GeneralWorkflow;
+using static TorsaNix.Network.ScalableServer.GameWorkflow;
+using static TorsaNix.Network.ScalableServer.GeneralWorkflow;
 using TorsaNix.Network.Utils.Communication;
-using Soldedex.utils.localization;
 using com.zenmerix;
 using com.zenmerix.async;
 using com.zenmerix.Util;
@@ -85,11 +84,11 @@ namespace TorsaNix.UserInterface
 
                     if (_inputField.placeholder is TMP_Text placeholder)
                     {
-                        string text = L.LT(_selectedModule.InputFieldPlaceholderLocalziationKey);
+                        string text = CoreApplication.Instance.LocalizationManager.GetLocalizedText(_selectedModule.InputFieldPlaceholderLocalziationKey);
                         placeholder.text = text;
                     }
 
-                    var title = L.LT(_selectedModule.TitleLocalizationKey);
+                    var title = CoreApplication.Instance.LocalizationManager.GetLocalizedText(_selectedModule.TitleLocalizationKey);
                     _moduleNameLabel.text = title;
                     _moduleNameLabel.color = _selectedModule.TitleColor;
                     _moduleInfoLabel.color = _selectedModule.TitleColor;

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using TorsaNix.Foundation;
 using TorsaNix.Network.ScalableServer;
-using TorsaNix.Network.ScalableServer.GameWorkflow;
+using static TorsaNix.Network.ScalableServer.GameWorkflow;
 using com.zenmerix.async;
 using UnityEngine;
 

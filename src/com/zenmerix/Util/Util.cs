@@ -1,0 +1,4 @@
+// PlayersListsContentController imports this namespace and uses nothing from it.
+namespace com.zenmerix.Util
+{
+}
