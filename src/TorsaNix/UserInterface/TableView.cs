@@ -70,8 +70,12 @@ namespace TorsaNix.UserInterface
             {
                 return false;
             }
-            float top = Top(index);
-            return top < _scrollPosition + Rect.sizeDelta.y && top + _heights[index] > _scrollPosition;
+            return IsInView(Top(index), _heights[index]);
+        }
+
+        private bool IsInView(float top, float height)
+        {
+            return top < _scrollPosition + Rect.sizeDelta.y && top + height > _scrollPosition;
         }
 
         /// <summary>
@@ -97,9 +101,10 @@ namespace TorsaNix.UserInterface
         {
             _scrollPosition = Math.Max(0, Math.Min(position, _heights.Sum() - Rect.sizeDelta.y));
             HideCells();
-            for (int i = 0; i < _heights.Count; i++)
+            float top = 0;
+            for (int i = 0; i < _heights.Count; top += _heights[i], i++)
             {
-                if (!IsCellVisibleAtIndex(i))
+                if (!IsInView(top, _heights[i]))
                 {
                     continue;
                 }
