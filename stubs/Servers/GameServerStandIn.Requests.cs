@@ -149,11 +149,12 @@ namespace TorsaNix.Stubs.Servers
             {
                 return;
             }
+            // Players go by their place in the game counted from 1, as PresenceUI looks them up.
             var update = new PlayerPresenceUpdateRequest { GameId = gameId };
             foreach (Player player in game.Details.Players)
             {
                 List<Client> clients = ClientsOf(player.WWWId).ToList();
-                (clients.Any(c => c.SwitchedGameId == gameId) ? update.InGame : clients.Any() ? update.Present : update.Absent).Add(player.WWWId);
+                (clients.Any(c => c.SwitchedGameId == gameId) ? update.InGame : clients.Any() ? update.Present : update.Absent).Add(player.Id + 1);
             }
             SendAll(Authenticated.Where(c => c.SwitchedGameId == gameId), Request(506, update));
         }

@@ -200,17 +200,17 @@ namespace TorsaNix.Tests
                 long gameId = PlayWithBob(online, bob, null);
 
                 game.SwitchToGame(gameId);
-                online.RunUntil(() => game.PlayerInGamePresence(1002) == GameWorkflow.Presence.present);
-                Assert.Equal(GameWorkflow.Presence.inGame, game.PlayerInGamePresence(1001));
+                online.RunUntil(() => game.PlayerInGamePresence(2) == GameWorkflow.Presence.present);
+                Assert.Equal(GameWorkflow.Presence.inGame, game.PlayerInGamePresence(1));
 
                 var changes = new List<Dictionary<int, GameWorkflow.Presence>>();
                 game.PresenceDidChange += changes.Add;
                 bob.Core.ScalableServerManager.GameWorkflow.SwitchToGame(gameId);
-                online.RunUntil(() => game.PlayerInGamePresence(1002) == GameWorkflow.Presence.inGame);
-                Assert.Contains(changes, change => change.ContainsKey(1002));
+                online.RunUntil(() => game.PlayerInGamePresence(2) == GameWorkflow.Presence.inGame);
+                Assert.Contains(changes, change => change.ContainsKey(2));
 
                 game.LeaveGame(gameId);
-                Assert.Equal(GameWorkflow.Presence.unknown, game.PlayerInGamePresence(1002));
+                Assert.Equal(GameWorkflow.Presence.unknown, game.PlayerInGamePresence(2));
             }
         }
     }
