@@ -177,7 +177,7 @@ namespace TorsaNix.Tests
             }
         }
 
-        private static WebApiStandIn.PlayedGame Played(int table, string game, DateTime date, string status, params (int, int)[] scores)
+        internal static WebApiStandIn.PlayedGame Played(int table, string game, DateTime date, string status, params (int, int)[] scores)
         {
             return new WebApiStandIn.PlayedGame { TableId = table, Game = game, Date = date, Status = status, Options = new[] { "fast", "ranked" }, Scores = scores.ToDictionary(s => s.Item1, s => s.Item2) };
         }

@@ -1,15 +1,17 @@
 using System;
 using com.zenmerix;
 using TMPro;
+using TorsaNix.Foundation;
 using UnityEngine;
 
 namespace TorsaNix.UserInterface
 {
     /// <summary>
     /// A player's row in the player lists: the name, a mark for a buddy or an ignored player, and
-    /// an add button when the player can be added to a selection.
+    /// an add button when the player can be added to a selection; its buddy and ignore buttons ask
+    /// the player lists to change the link with the player.
     /// </summary>
-    public class PlayerListModuleCell : TableViewCell
+    public class PlayerListModuleCell : TableViewCell, IIgnoredInteraction
     {
         [SerializeField] private TextMeshProUGUI _playerName;
         [SerializeField] private GameObject _buddyMark;
@@ -46,6 +48,43 @@ namespace TorsaNix.UserInterface
         public void Add()
         {
             _add?.Invoke(_player);
+        }
+
+        /// <summary>
+        /// A BuddyButton's add and remove events; the button is told the result.
+        /// </summary>
+        public void AddBuddy(IBuddyInteraction button)
+        {
+            CoreApplication.Instance.NotificationCenter.PostNotification(new BuddyLinkModifiedNotification(button, _player, true));
+        }
+
+        public void RemoveBuddy(IBuddyInteraction button)
+        {
+            CoreApplication.Instance.NotificationCenter.PostNotification(new BuddyLinkModifiedNotification(button, _player, false));
+        }
+
+        /// <summary>
+        /// The ignore button; the ignored mark shows the result.
+        /// </summary>
+        public void Ignore()
+        {
+            CoreApplication.Instance.NotificationCenter.PostNotification(new IgnoredLinkModifiedNotification(this, _player, true));
+        }
+
+        public void CallBackAddToIgnored(Player player, bool success)
+        {
+            if (success)
+            {
+                _ignoredMark.SetActive(true);
+            }
+        }
+
+        public void CallBackRemoveFromIgnored(Player player, bool success)
+        {
+            if (success)
+            {
+                _ignoredMark.SetActive(false);
+            }
         }
     }
 }

@@ -303,7 +303,10 @@ namespace TorsaNix.UserInterface
 
              var module = GetModuleWithName( name );
              if( module != null )
+             {
                 SelectedModule = module;
+                _tabBar.SelectedItemTag = _modules.IndexOf( module );
+             }
         }
 
         /// <summary>
