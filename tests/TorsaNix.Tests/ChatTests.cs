@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TorsaNix.Network.ScalableServer;
 using TorsaNix.Network.ScalableServer.Chat;
-using TorsaNix.Stubs.Servers;
 using UnityEngine;
 using Xunit;
 
@@ -15,15 +14,7 @@ namespace TorsaNix.Tests
     /// </summary>
     public class ChatTests
     {
-        private static Peer InLobbyWith(Online online, UserAccount user)
-        {
-            Peer peer = online.AddPeer(user);
-            List<object[]> entered = peer.Call(peer.Core.ScalableServerManager.LobbyWorkflow, "EnterLobby");
-            online.RunUntil(() => entered.Count == 1);
-            return peer;
-        }
-
-        private static dynamic ChatOf(Peer peer, long? gameId = null)
+        internal static dynamic ChatOf(Peer peer, long? gameId = null)
         {
             return peer.Create("TorsaNix.Network.ScalableServer.Chat.Chat", (object)peer.Core.ScalableServerManager.ChatWorkflow, gameId);
         }
@@ -69,7 +60,7 @@ namespace TorsaNix.Tests
                 var chat = new Chat(online.Core.ScalableServerManager.ChatWorkflow) { MessagesCountMaximum = 2 };
                 List<ChatEntryReceivedNotification> posted = Posted<ChatEntryReceivedNotification>(online, ChatEntryReceivedNotification.Identifier, chat);
                 online.Core.ScalableServerManager.LobbyWorkflow.EnterLobby(success => { });
-                dynamic bobChat = ChatOf(InLobbyWith(online, Online.Bob));
+                dynamic bobChat = ChatOf(online.AddPeerInLobby(Online.Bob));
 
                 bobChat.SendMessage("one");
                 bobChat.SendMessage("two");
@@ -94,8 +85,9 @@ namespace TorsaNix.Tests
                 var chat = new Chat(online.Core.ScalableServerManager.ChatWorkflow);
                 List<ChatHistoryReceivedNotification> posted = Posted<ChatHistoryReceivedNotification>(online, ChatHistoryReceivedNotification.Identifier, chat);
                 online.Core.ScalableServerManager.LobbyWorkflow.EnterLobby(success => { });
-                dynamic bobChat = ChatOf(InLobbyWith(online, Online.Bob));
+                dynamic bobChat = ChatOf(online.AddPeerInLobby(Online.Bob));
                 bobChat.SendMessage("first");
+                online.RunUntil(() => chat.EntriesCount == 1);
                 chat.SendMessage("second");
                 online.RunUntil(() => chat.EntriesCount == 2);
 
@@ -121,9 +113,9 @@ namespace TorsaNix.Tests
                 Interpreter<PseudoInterpreter>(chat);
                 Interpreter<DateInterpreter>(chat);
                 online.Core.ScalableServerManager.LobbyWorkflow.EnterLobby(success => { });
-                Peer bob = InLobbyWith(online, Online.Bob);
+                Peer bob = online.AddPeerInLobby(Online.Bob);
                 dynamic bobChat = ChatOf(bob);
-                dynamic carolChat = ChatOf(InLobbyWith(online, Online.Carol));
+                dynamic carolChat = ChatOf(online.AddPeerInLobby(Online.Carol));
 
                 bobChat.SendMessage("hi :)");
                 online.RunUntil(() => chat.EntriesCount == 1);
@@ -189,7 +181,7 @@ namespace TorsaNix.Tests
                 Assert.True(online.GoOnline(Online.Alice));
                 Peer bob = online.AddPeer(Online.Bob);
                 long gameId = GameTests.PlayWithBob(online, bob, null);
-                dynamic carolChat = ChatOf(InLobbyWith(online, Online.Carol));
+                dynamic carolChat = ChatOf(online.AddPeerInLobby(Online.Carol));
                 dynamic bobChat = ChatOf(bob, gameId);
                 var chat = new Chat(online.Core.ScalableServerManager.ChatWorkflow, gameId);
 

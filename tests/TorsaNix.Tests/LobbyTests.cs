@@ -19,9 +19,8 @@ namespace TorsaNix.Tests
             {
                 LobbyWorkflow lobby = online.Core.ScalableServerManager.LobbyWorkflow;
                 Assert.True(online.GoOnline(Online.Alice));
-                Peer bob = online.AddPeer(Online.Bob);
+                Peer bob = online.AddPeerInLobby(Online.Bob);
                 dynamic bobLobby = bob.Core.ScalableServerManager.LobbyWorkflow;
-                bob.Call(bobLobby, "EnterLobby");
 
                 bool? entered = null;
                 lobby.EnterLobby(success => entered = success);
@@ -82,9 +81,8 @@ namespace TorsaNix.Tests
             using (var online = new Online())
             {
                 Assert.True(online.GoOnline(Online.Alice));
-                Peer bob = online.AddPeer(Online.Bob);
+                Peer bob = online.AddPeerInLobby(Online.Bob);
                 dynamic bobLobby = bob.Core.ScalableServerManager.LobbyWorkflow;
-                bob.Call(bobLobby, "EnterLobby");
                 GameDetails locked = CreateGame(online, new GameConfiguration { MaxPlayers = 2 }, "secret");
                 GameDetails full = CreateGame(online, new GameConfiguration { MaxPlayers = 1 });
 
@@ -119,17 +117,14 @@ namespace TorsaNix.Tests
             {
                 LobbyWorkflow lobby = online.Core.ScalableServerManager.LobbyWorkflow;
                 Assert.True(online.GoOnline(Online.Alice));
-                Peer bob = online.AddPeer(Online.Bob);
+                Peer bob = online.AddPeerInLobby(Online.Bob);
                 dynamic bobLobby = bob.Core.ScalableServerManager.LobbyWorkflow;
-                bob.Call(bobLobby, "EnterLobby");
                 GameDetails game = CreateGame(online, new GameConfiguration { MaxPlayers = 2, Lurkable = true });
                 bob.Call(bobLobby, "JoinGame", game.GameId);
                 online.RunUntil(() => lobby.LobbyGames.Any(g => g.Players.Count == 2));
 
-                Peer carol = online.AddPeer(Online.Carol);
+                Peer carol = online.AddPeerInLobby(Online.Carol);
                 dynamic carolLobby = carol.Core.ScalableServerManager.LobbyWorkflow;
-                List<object[]> carolEntered = carol.Call(carolLobby, "EnterLobby");
-                online.RunUntil(() => carolEntered.Count == 1);
                 List<object[]> subscribed = carol.Call(carolLobby, "SubscribeToObservableGames");
                 online.RunUntil(() => subscribed.Count == 1);
                 Assert.Equal(true, subscribed[0][1]);

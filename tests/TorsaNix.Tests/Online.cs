@@ -92,6 +92,17 @@ namespace TorsaNix.Tests
         }
 
         /// <summary>
+        /// Another player's client, online and in the lobby.
+        /// </summary>
+        public Peer AddPeerInLobby(UserAccount user)
+        {
+            Peer peer = AddPeer(user);
+            List<object[]> entered = peer.Call(peer.Core.ScalableServerManager.LobbyWorkflow, "EnterLobby");
+            RunUntil(() => entered.Count == 1);
+            return peer;
+        }
+
+        /// <summary>
         /// Runs frames (of this client and of the peers) until the condition holds, failing after the given seconds.
         /// </summary>
         public void RunUntil(Func<bool> condition, double seconds = 10)

@@ -111,8 +111,7 @@ namespace TorsaNix.Tests
                 Assert.Equal(1, general.LatestServerStatistics.Value.connectedPlayers);
                 Assert.Equal(0, general.LatestServerStatistics.Value.players);
 
-                Peer bob = online.AddPeer(Online.Bob);
-                bob.Call(bob.Core.ScalableServerManager.LobbyWorkflow, "EnterLobby");
+                online.AddPeerInLobby(Online.Bob);
                 online.RunUntil(() => general.LatestServerStatistics.Value.players == 1);
                 Assert.Equal(2, general.LatestServerStatistics.Value.connectedPlayers);
             }
