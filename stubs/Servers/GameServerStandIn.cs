@@ -61,6 +61,11 @@ namespace TorsaNix.Stubs.Servers
         public bool AnswerPings { get; set; } = true;
 
         /// <summary>
+        /// While true, the server is away: it closes each new connection at once.
+        /// </summary>
+        public bool Away { get; set; }
+
+        /// <summary>
         /// The number of clients connected, authenticated or not.
         /// </summary>
         public int ConnectionCount
@@ -102,6 +107,11 @@ namespace TorsaNix.Stubs.Servers
                 catch (Exception)
                 {
                     return;
+                }
+                if (Away)
+                {
+                    tcpClient.Close();
+                    continue;
                 }
                 _ = Task.Run(() => Serve(tcpClient));
             }

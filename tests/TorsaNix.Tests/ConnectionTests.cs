@@ -166,12 +166,24 @@ namespace TorsaNix.Tests
             using (var online = new Online(reconnectDelay: 0.5f))
             {
                 AuthenticationWorkflow authentication = online.Core.ScalableServerManager.AuthenticationWorkflow;
-                int deauthenticated = 0;
+                int deauthenticated = 0, failed = 0;
                 authentication.DeAuthenticated += () => deauthenticated++;
+                online.Core.ScalableServerManager.ServerConnection.DidDetectError += e => failed++;
+
+                // A gate met after a failed attempt connects.
+                online.GameServer.Away = true;
+                online.SignInAs(Online.Alice.Login, Online.Alice.Password);
+                new InternetConnectionWithScalableServerConnectionRequiredStatus().MeetRequirements(null, null);
+                online.RunUntil(() => failed == 1);
+                online.GameServer.Away = false;
                 Assert.True(online.GoOnline(Online.Alice));
 
+                // The reconnection cycle alone outlasts a server away for a few attempts.
+                online.GameServer.Away = true;
                 online.GameServer.DropConnections();
                 online.RunUntil(() => deauthenticated == 1);
+                online.RunUntil(() => failed >= 4);
+                online.GameServer.Away = false;
                 online.RunUntil(() => authentication.AuthenticationState == AuthenticationState.Authenticated);
                 Assert.Equal(1, online.GameServer.ConnectionCount);
             }

@@ -350,13 +350,15 @@ namespace TorsaNix.Network.ScalableServer
         }
 
         /// <summary>
-        /// Stable and Unstable count as reachable, and every other state as unreachable. On
+        /// Stable and Unstable count as reachable, and Degraded and Failure as unreachable.
+        /// Disabled, the heartbeat stopped when no longer authenticated, tells nothing of the
+        /// network and is ignored, so that a reconnection cycle runs on. On
         /// Failure, a polling coroutine is started first. It waits 5 s before its first request, so
         /// the unreachable report below is always applied before any recovery report.
         /// </summary>
         private void HeartbeatStateDidChange(HeartbeatState heartbeatState)
         {
-            if (CoreApplication.IsQuitting)
+            if (CoreApplication.IsQuitting || heartbeatState == HeartbeatState.Disabled)
             {
                 return;
             }
@@ -432,6 +434,13 @@ namespace TorsaNix.Network.ScalableServer
             {
                 GalterixLogger.LogException(ex, _kModuleName);
                 EventManager.Instance.QueueEvent(DidDetectError, ex);
+
+                // A failed attempt closes what it opened and leaves Connecting, as a failure in
+                // Connect does, so that the next attempt runs.
+                _sslStream?.Dispose();
+                _networkStream?.Dispose();
+                _socket.Close();
+                ConnectionState = ConnectionState.FailedToConnect;
             }
         }
 
