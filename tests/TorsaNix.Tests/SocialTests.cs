@@ -71,7 +71,6 @@ namespace TorsaNix.Tests
                 var changes = new List<IDictionary<int, GeneralWorkflow.Presence>>();
                 manager.GeneralWorkflow.PresenceDidChange += changes.Add;
 
-                manager.GeneralWorkflow.SubscribePresenceService();
                 manager.GeneralWorkflow.RegisterPresence(new List<int> { 1002, 1003 });
                 online.RunUntil(() => manager.GeneralWorkflow.PlayerPresence(1002) == GeneralWorkflow.Presence.present);
                 Assert.Equal(GeneralWorkflow.Presence.absent, manager.GeneralWorkflow.PlayerPresence(1003));
@@ -85,6 +84,10 @@ namespace TorsaNix.Tests
                 online.RunUntil(() => subscriber.Updates.Contains(PresenceStatus.InMultiplayer));
                 Assert.Equal(PresenceStatus.InMultiplayer, manager.LobbyPresenceManager.GetPresenceStatus(1002));
 
+                // Changes still reach the subscriber after the manager's 10 s ticks.
+                online.RunFor(20);
+                bob.Call(bob.Core.ScalableServerManager.LobbyWorkflow, "ExitLobby");
+                online.RunUntil(() => subscriber.Updates.Last() == PresenceStatus.Online);
                 bob.Core.ScalableServerManager.ServerConnection.Disconnect(false);
                 online.RunUntil(() => subscriber.Updates.Last() == PresenceStatus.Absent);
                 Assert.Contains(changes, change => change.TryGetValue(1002, out var presence) && presence == GeneralWorkflow.Presence.absent);

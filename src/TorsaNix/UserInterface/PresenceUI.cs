@@ -125,10 +125,11 @@ namespace TorsaNix.UserInterface
 
         private void onPresenceUpdated(AsyncBuddyPresencePartialUpdateRequest request, long id)
         {
-            // Any update that does not list this id shows the player as Away.
+            // An update names only the players whose presence it gives: one that does not name
+            // this id leaves the display as it is.
             if (request.Present.Contains(_globalId.Value))
                 UpdateDisplay(PresenceStatus.Present);
-            else
+            else if (request.Absent.Contains(_globalId.Value))
                 UpdateDisplay(PresenceStatus.Away);
         }
 

@@ -118,6 +118,8 @@ namespace TorsaNix.Network.ScalableServer
             _serverConnection.AsyncBuddyPresencePartialUpdateRequestReceived -= ServerConnectionDidReceiveAsyncBuddyPresencePartialUpdateRequest;
             _serverConnection.ServerStatisticsRequestReceived -= ServerConnectionDidReceiveServerStatisticsRequest;
             _serverConnection.InvitationAnsweredRequestReceived -= ServerConnectionDidReceiveInvitationAnsweredRequest;
+            // The subscription ends with the connection.
+            _subscribedToPresenceService = false;
         }
 
 

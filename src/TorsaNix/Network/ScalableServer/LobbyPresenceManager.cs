@@ -214,11 +214,15 @@ namespace TorsaNix.Network.ScalableServer
         {
             CoreApplication.Instance.EventManager.QueueEvent(() =>
             {
-                // Runs on every tick, even with an empty pending set. It then unhooks the update
-                // events until the next new subscription hooks them again.
+                // Runs on every tick, even with an empty pending set. Once no player has a
+                // subscriber, it unhooks the update events until the next new subscription hooks
+                // them again.
                 CoreApplication.Instance.ScalableServerManager.GeneralWorkflow.UnregisterPresence(_playerWWWIdsToUnregisterAfterDelay.ToList());
                 _playerWWWIdsToUnregisterAfterDelay.Clear();
-                UnsubscribePresenceService();
+                if (_playerToSubscriptionItems.Count == 0)
+                {
+                    UnsubscribePresenceService();
+                }
             });
         }
 

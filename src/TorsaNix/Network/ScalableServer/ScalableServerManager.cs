@@ -35,6 +35,9 @@ namespace TorsaNix.Network.ScalableServer
 
             GeneralWorkflow = new GeneralWorkflow();
             GeneralWorkflow.Init(this);
+            // Subscribed at each authentication, so that the presence changes of the players
+            // registered reach this user.
+            AuthenticationWorkflow.Authenticated += GeneralWorkflow.SubscribePresenceService;
             GameWorkflow = new GameWorkflow();
             GameWorkflow.Init(this);
             ChatWorkflow = new ChatWorkflow();
