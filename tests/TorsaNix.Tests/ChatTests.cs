@@ -179,19 +179,31 @@ namespace TorsaNix.Tests
             using (var online = new Online())
             {
                 Assert.True(online.GoOnline(Online.Alice));
+                online.Core.ScalableServerManager.LobbyWorkflow.EnterLobby();
                 Peer bob = online.AddPeer(Online.Bob);
                 long gameId = GameTests.PlayWithBob(online, bob, null);
                 dynamic carolChat = ChatOf(online.AddPeerInLobby(Online.Carol));
                 dynamic bobChat = ChatOf(bob, gameId);
+                // The same client holds the lobby chat and the game's chat.
+                var lobbyChat = new Chat(online.Core.ScalableServerManager.ChatWorkflow);
                 var chat = new Chat(online.Core.ScalableServerManager.ChatWorkflow, gameId);
 
+                carolChat.SendMessage("anyone for a game?");
+                online.RunUntil(() => lobbyChat.EntriesCount == 1);
                 chat.SendMessage("good game");
                 online.RunUntil(() => bobChat.EntriesCount == 1 && chat.EntriesCount == 1);
                 bobChat.Clear();
                 bobChat.RefreshHistory();
                 online.RunUntil(() => bobChat.EntriesCount == 1);
                 Assert.Equal("good game", bobChat.EntryAtIndex(0).Text);
-                Assert.Equal(0, carolChat.EntriesCount);
+                Assert.Equal(1, carolChat.EntriesCount);
+
+                chat.RefreshHistory();
+                lobbyChat.Clear();
+                lobbyChat.RefreshHistory();
+                online.RunUntil(() => lobbyChat.EntriesCount == 1);
+                Assert.Equal("anyone for a game?", lobbyChat.EntryAtIndex(0).Text);
+                Assert.Equal("good game", Assert.Single(chat.Entries).Text);
             }
         }
     }

@@ -18,7 +18,10 @@ namespace TorsaNix.Network.ScalableServer
         private ServerConnection _serverConnection;
 
         public event Action<ChatEntryRaw> ChatReceived;
-        public event Action<List<ChatEntryRaw>> ChatHistoryReceived;
+        /// <summary>
+        /// The history of a game (0 for the lobby): the game's id, then its entries.
+        /// </summary>
+        public event Action<long, List<ChatEntryRaw>> ChatHistoryReceived;
 
         public void Init(ScalableServerManager scalableServerManager)
         {
@@ -47,17 +50,17 @@ namespace TorsaNix.Network.ScalableServer
 
         private void ServerConnectionDidReceiveClientChat(ClientChatRequest request, long packetId)
         {
-            ChatReceived?.Invoke(EntryFrom(request.Sender, request.Text, request.Code, request.RecipientIds));
+            ChatReceived?.Invoke(EntryFrom(request.GameId, request.Sender, request.Text, request.Code, request.RecipientIds));
         }
 
         private void ServerConnectionDidReceiveClientChatBlocked(ClientChatBlockedRequest request, long packetId)
         {
-            ChatReceived?.Invoke(EntryFrom(request.Sender, request.Text, request.Code, request.RecipientIds));
+            ChatReceived?.Invoke(EntryFrom(request.GameId, request.Sender, request.Text, request.Code, request.RecipientIds));
         }
 
         private void ServerConnectionDidReceiveClientChatHistory(ClientChatHistoryRequest request, long packetId)
         {
-            ChatHistoryReceived?.Invoke(request.Entry.Select(entry => new ChatEntryRaw
+            ChatHistoryReceived?.Invoke(request.GameId, request.Entry.Select(entry => new ChatEntryRaw
             {
                 PlayerName = entry.From,
                 Text = entry.Text,
@@ -67,10 +70,11 @@ namespace TorsaNix.Network.ScalableServer
             }).ToList());
         }
 
-        private static ChatEntryRaw EntryFrom(Player sender, string text, int code, RepeatedField<int> recipientIds)
+        private static ChatEntryRaw EntryFrom(long gameId, Player sender, string text, int code, RepeatedField<int> recipientIds)
         {
             return new ChatEntryRaw
             {
+                GameId = gameId,
                 PlayerName = sender?.Name,
                 Text = text,
                 CodeSystem = code,

@@ -99,6 +99,11 @@ namespace TorsaNix.Network.ScalableServer.Chat
 
 		private void ChatReceived(ChatEntryRaw entryRaw)
 		{
+			// Only the entries of this chat's game (0 for the lobby) are taken.
+			if (entryRaw.GameId != (GameId ?? 0))
+			{
+				return;
+			}
 			ChatEntry entry = ChatEntryFromRaw(entryRaw);
 			AddChatEntry(entry);
 			// This is posted after flagging and the reception interpreters, so listeners get the
@@ -106,8 +111,12 @@ namespace TorsaNix.Network.ScalableServer.Chat
 			CoreApplication.Instance.NotificationCenter.PostNotification(new ChatEntryReceivedNotification(this, entry));
 		}
 
-		private void ChatHistoryReceived(List<ChatEntryRaw> entriesRaw)
+		private void ChatHistoryReceived(long gameId, List<ChatEntryRaw> entriesRaw)
 		{
+			if (gameId != (GameId ?? 0))
+			{
+				return;
+			}
 			// A history replaces everything held, and one notification covers the whole batch.
 			_entries.Clear();
 			foreach (ChatEntryRaw entryRaw in entriesRaw)

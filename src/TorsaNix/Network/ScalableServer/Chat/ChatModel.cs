@@ -12,6 +12,10 @@ namespace TorsaNix.Network.ScalableServer.Chat
 		public DateTime DateTime { get; set; }
 		public int GlobalPlayerID { get; set; }
 		public List<int> ReceiptedIdList { get; set; }
+		/// <summary>
+		/// The game the entry was said in, 0 for the lobby.
+		/// </summary>
+		public long GameId { get; set; }
 
 		public override string ToString()
 		{
