@@ -64,6 +64,15 @@ namespace TorsaNix.Stubs.Servers
 
         private const int _kDefaultLimit = 20;
         private readonly Dictionary<int, Account> _accounts = new Dictionary<int, Account>();
+        private readonly HashSet<string> _paidReceipts = new HashSet<string>();
+
+        /// <summary>
+        /// Takes a purchase receipt as paid. None is at start: only a test's own call adds one.
+        /// </summary>
+        public void MarkReceiptPaid(string receipt)
+        {
+            lock (_paidReceipts) _paidReceipts.Add(receipt);
+        }
 
         public Account AccountOf(int userId)
         {
@@ -167,6 +176,13 @@ namespace TorsaNix.Stubs.Servers
             if (method == "POST" && path == "/main/v2/user/me/features")
             {
                 string tag = (string)body["tag"];
+                lock (_paidReceipts)
+                {
+                    if (!_paidReceipts.Contains((string)body["receipt"]))
+                    {
+                        return Error(402, "invalid_receipt", "The receipt is not a paid purchase");
+                    }
+                }
                 if (!account.Features.Contains(tag))
                 {
                     account.Features.Add(tag);

@@ -126,6 +126,9 @@ namespace TorsaNix.Tests
                 Assert.Null(Send(online, new UserEmailNewsletterUpdateEndpoint("alice@example.org", false, gate)));
                 Assert.Equal(("alice@example.org", false), (account.Email, account.Newsletter));
 
+                Assert.IsType<ApiResponseError>(Send(online, new UserOnlineFeatureGiveEndpoint("quest", "not-a-real-receipt", gate)));
+                Assert.Empty(account.Features);
+                online.WebApi.MarkReceiptPaid("receipt-1");
                 Assert.Null(Send(online, new UserOnlineFeatureGiveEndpoint("quest", "receipt-1", gate)));
                 UserSearchResult alice = Assert.Single(Read(online, new SearchByLoginEndpoint("alice", Extras.Features, -1, -1, gate)).Elements);
                 Assert.Equal(new[] { "quest" }, alice.Features);
