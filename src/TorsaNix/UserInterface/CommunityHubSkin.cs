@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using TorsaNix.Foundation;
 using UnityEngine;
 
@@ -19,7 +18,19 @@ namespace TorsaNix.UserInterface
         {
         }
 
-        public Dictionary<Preferences.DisplayMode, GameObject> chatContentPrefabs = new Dictionary<Preferences.DisplayMode, GameObject>();
+        /// <summary>
+        /// A prefab for each display mode, in the order of Preferences.DisplayMode, as an asset
+        /// holds them; read by display mode.
+        /// </summary>
+        [Serializable]
+        public class DisplayModePrefabs
+        {
+            public GameObject[] prefabs;
+
+            public GameObject this[Preferences.DisplayMode displayMode] => prefabs[(int)displayMode];
+        }
+
+        public DisplayModePrefabs chatContentPrefabs;
 
         public TabIcons chatContentIcons;
     }

@@ -20,6 +20,7 @@ namespace TorsaNix.UserInterface
 
         private Player _player;
         private Action<Player> _add;
+        private bool _ignored;
 
         /// <summary>
         /// The name laid out in the given width, less the text's margins.
@@ -38,7 +39,8 @@ namespace TorsaNix.UserInterface
             _add = canBeAdded;
             _playerName.text = player.Name;
             _buddyMark.SetActive(link == LinkWithPlayer.Buddy);
-            _ignoredMark.SetActive(link == LinkWithPlayer.Ignored);
+            _ignored = link == LinkWithPlayer.Ignored;
+            _ignoredMark.SetActive(_ignored);
             _addButton.SetActive(canBeAdded != null);
         }
 
@@ -64,17 +66,19 @@ namespace TorsaNix.UserInterface
         }
 
         /// <summary>
-        /// The ignore button; the ignored mark shows the result.
+        /// The ignore button: it ignores the player, or un-ignores one who is ignored; the ignored
+        /// mark shows the result.
         /// </summary>
         public void Ignore()
         {
-            CoreApplication.Instance.NotificationCenter.PostNotification(new IgnoredLinkModifiedNotification(this, _player, true));
+            CoreApplication.Instance.NotificationCenter.PostNotification(new IgnoredLinkModifiedNotification(this, _player, !_ignored));
         }
 
         public void CallBackAddToIgnored(Player player, bool success)
         {
             if (success)
             {
+                _ignored = true;
                 _ignoredMark.SetActive(true);
             }
         }
@@ -83,6 +87,7 @@ namespace TorsaNix.UserInterface
         {
             if (success)
             {
+                _ignored = false;
                 _ignoredMark.SetActive(false);
             }
         }

@@ -79,10 +79,15 @@ namespace TorsaNix.UserInterface
         }
 
         /// <summary>
-        /// Scrolls so that the cell's bottom edge is at the bottom of the view.
+        /// Scrolls so that the cell's bottom edge is at the bottom of the view. An index outside the
+        /// rows does nothing.
         /// </summary>
         public void FocusOnCellAtIndex(int index, CellAnchor anchor)
         {
+            if (index < 0 || index >= _heights.Count)
+            {
+                return;
+            }
             ScrollTo(Top(index) + _heights[index] - Rect.sizeDelta.y);
         }
 
