@@ -27,6 +27,7 @@ namespace TorsaNix.Stubs.Servers
             public readonly List<int> OutcomeNotSeen = new List<int>();
             public InvitationDetails Invitation;
             public DateTimeOffset TurnStartedAt = DateTimeOffset.UtcNow;
+            public readonly DateTimeOffset CreatedAt = DateTimeOffset.UtcNow;
         }
 
         private readonly Dictionary<long, Game> _games = new Dictionary<long, Game>();
@@ -98,7 +99,8 @@ namespace TorsaNix.Stubs.Servers
         private void SendLobbyPlayers()
         {
             var list = new LobbyPlayerListRequest.Types.PlayerList();
-            list.Players.AddRange(Lobby.Select(c => new SmallPlayer { WWWId = c.Player.WWWId, Name = c.Player.Name, Karma = c.Player.Karma }));
+            list.Players.AddRange(Lobby.Select(c => new SmallPlayer { WWWId = c.Player.WWWId, Name = c.Player.Name, Karma = c.Player.Karma,
+                RankScore = c.Player.RankScore, Rank = c.Player.Rank, NbGames = c.Player.NbGames, Language = c.Player.Language }));
             SendAll(Lobby, Request(604, new LobbyPlayerListRequest { PlayerList = Zlib(list) }));
         }
 
@@ -195,7 +197,7 @@ namespace TorsaNix.Stubs.Servers
                 ActivePlayer = game.NextPlayerIds.FirstOrDefault(),
                 Configuration = game.Details.Configuration,
                 Invitation = game.Invitation,
-                GameCreatedAt = game.TurnStartedAt.ToUnixTimeSeconds()
+                GameCreatedAt = game.CreatedAt.ToUnixTimeSeconds()
             };
             report.Players.AddRange(game.Details.Players);
             report.NextPlayerIds.AddRange(game.NextPlayerIds);

@@ -169,6 +169,7 @@ namespace TorsaNix.Stubs.Servers
                     client.Player = KnownPlayer(user);
                     client.Send(id, new Message { RequestNumber = 406, AsyncConnectedRequest = new AsyncConnectedRequest { Session = new Session { Id = ++_sessionCount }, Player = client.Player } });
                     PresenceChanged(client.Player.WWWId);
+                    SendStatisticsIfChanged();
                     return;
                 case 401:
                     // The session ends; the client closes the connection.
