@@ -189,7 +189,7 @@ namespace TorsaNix.Tests
                 var chat = new Chat(online.Core.ScalableServerManager.ChatWorkflow, gameId);
 
                 carolChat.SendMessage("anyone for a game?");
-                online.RunUntil(() => lobbyChat.EntriesCount == 1);
+                online.RunUntil(() => lobbyChat.EntriesCount == 1 && carolChat.EntriesCount == 1);
                 chat.SendMessage("good game");
                 online.RunUntil(() => bobChat.EntriesCount == 1 && chat.EntriesCount == 1);
                 bobChat.Clear();
