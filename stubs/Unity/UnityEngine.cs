@@ -28,7 +28,7 @@ namespace UnityEngine
     {
         internal readonly string name;
         internal readonly List<Component> components = new List<Component>();
-        internal bool activeSelf = true;
+        public bool activeSelf { get; internal set; } = true;
 
         public GameObject(string name)
         {

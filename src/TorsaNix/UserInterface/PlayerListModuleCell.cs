@@ -20,7 +20,6 @@ namespace TorsaNix.UserInterface
 
         private Player _player;
         private Action<Player> _add;
-        private bool _ignored;
 
         /// <summary>
         /// The name laid out in the given width, less the text's margins.
@@ -39,8 +38,7 @@ namespace TorsaNix.UserInterface
             _add = canBeAdded;
             _playerName.text = player.Name;
             _buddyMark.SetActive(link == LinkWithPlayer.Buddy);
-            _ignored = link == LinkWithPlayer.Ignored;
-            _ignoredMark.SetActive(_ignored);
+            _ignoredMark.SetActive(link == LinkWithPlayer.Ignored);
             _addButton.SetActive(canBeAdded != null);
         }
 
@@ -66,19 +64,18 @@ namespace TorsaNix.UserInterface
         }
 
         /// <summary>
-        /// The ignore button: it ignores the player, or un-ignores one who is ignored; the ignored
-        /// mark shows the result.
+        /// The ignore button: it ignores the player, or un-ignores one whose ignored mark is shown;
+        /// the mark shows the result.
         /// </summary>
         public void Ignore()
         {
-            CoreApplication.Instance.NotificationCenter.PostNotification(new IgnoredLinkModifiedNotification(this, _player, !_ignored));
+            CoreApplication.Instance.NotificationCenter.PostNotification(new IgnoredLinkModifiedNotification(this, _player, !_ignoredMark.activeSelf));
         }
 
         public void CallBackAddToIgnored(Player player, bool success)
         {
             if (success)
             {
-                _ignored = true;
                 _ignoredMark.SetActive(true);
             }
         }
@@ -87,7 +84,6 @@ namespace TorsaNix.UserInterface
         {
             if (success)
             {
-                _ignored = false;
                 _ignoredMark.SetActive(false);
             }
         }
