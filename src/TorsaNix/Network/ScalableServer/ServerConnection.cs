@@ -438,8 +438,11 @@ namespace TorsaNix.Network.ScalableServer
                 // A failed attempt closes what it opened and leaves Connecting, as a failure in
                 // Connect does, so that the next attempt runs.
                 _sslStream?.Dispose();
+                _sslStream = null;
                 _networkStream?.Dispose();
+                _networkStream = null;
                 _socket.Close();
+                _socket = null;
                 ConnectionState = ConnectionState.FailedToConnect;
             }
         }
