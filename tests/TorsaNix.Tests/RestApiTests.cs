@@ -127,6 +127,7 @@ namespace TorsaNix.Tests
                 Assert.Equal(("alice@example.org", false), (account.Email, account.Newsletter));
 
                 Assert.IsType<ApiResponseError>(Send(online, new UserOnlineFeatureGiveEndpoint("quest", "not-a-real-receipt", gate)));
+                Assert.Equal("invalid_receipt", Assert.IsType<ApiResponseError>(Send(online, new UserOnlineFeatureGiveEndpoint("quest", gate))).error);
                 Assert.Empty(account.Features);
                 online.WebApi.MarkReceiptPaid("receipt-1");
                 Assert.Null(Send(online, new UserOnlineFeatureGiveEndpoint("quest", "receipt-1", gate)));
@@ -222,8 +223,8 @@ namespace TorsaNix.Tests
         {
             Assert.Equal("/main/v1/user/7/games/g1?status=disconnected,ended&y=2010&o=1&offset=20&limit=5",
                 new ArchivesUrl(7, "g1", GameStatus.ended | GameStatus.disconnected, 2010, true, 20, 5).URL);
-            Assert.Equal("/main/v1/user/0/games", new ArchivesUrl(0, " ", GameStatus.none, -1, false, 0, -1).URL);
-            Assert.Equal("/main/v1/user/me/games?y=2002&limit=3", new ArchivesUrl(null, GameStatus.none, 2002, false, -1, 3).URL);
+            Assert.Equal("/main/v1/user/0/games?o=0", new ArchivesUrl(0, " ", GameStatus.none, -1, false, 0, -1).URL);
+            Assert.Equal("/main/v1/user/me/games?y=2002&o=0&limit=3", new ArchivesUrl(null, GameStatus.none, 2002, false, -1, 3).URL);
             Assert.Throws<ArgumentException>(() => new ArchivesUrl(-1, null, GameStatus.none, -1, true, -1, -1));
             Assert.Throws<ArgumentOutOfRangeException>(() => new ArchivesUrl(null, GameStatus.none, 2001, true, -1, -1));
         }

@@ -11,7 +11,7 @@ namespace TorsaNix.Network.RestApi
 	/// </summary>
 	public class UserOnlineFeatureGiveEndpoint : Endpoint
 	{
-		public UserOnlineFeatureGiveEndpoint(string tag, OAuthGate oauthGate = null) : base(false, oauthGate)
+		public UserOnlineFeatureGiveEndpoint(string tag, OAuthGate oauthGate = null) : base(true, oauthGate)
 		{
 			Initialize(tag, null);
 		}

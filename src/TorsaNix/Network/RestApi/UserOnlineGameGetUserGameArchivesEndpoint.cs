@@ -106,11 +106,8 @@ namespace TorsaNix.Network.RestApi
                 throw new System.ArgumentOutOfRangeException("year", "This endpoint doesn't support year below 2002.\nSee : http://apidoc.example/#api-user-GetAllGamesSummary");
 
 
-            if (ASCOrder)
-            {
-                _URL += (canAddStartingDelimiter ? "&" : "?") + "o=" + (ASCOrder ? "1" : "0");
-                canAddStartingDelimiter = true;
-            }
+            _URL += (canAddStartingDelimiter ? "&" : "?") + "o=" + (ASCOrder ? "1" : "0");
+            canAddStartingDelimiter = true;
 
             // Zero or negative values are left out, so the -1 defaults send neither offset nor
             // limit.
