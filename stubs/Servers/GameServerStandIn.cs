@@ -74,13 +74,13 @@ namespace TorsaNix.Stubs.Servers
         }
 
         /// <summary>
-        /// Drops every client's connection, as a failing server would.
+        /// Drops every client's connection in the middle of a frame, as a failing server would.
         /// </summary>
         public void DropConnections()
         {
             foreach (Client client in Clients())
             {
-                client.Close();
+                client.Cut();
             }
         }
 
@@ -230,6 +230,21 @@ namespace TorsaNix.Stubs.Servers
                 {
                     Close();
                 }
+            }
+
+            /// <summary>
+            /// Sends the size of a frame and a part of it, then closes.
+            /// </summary>
+            public void Cut()
+            {
+                try
+                {
+                    lock (_writeLock) Stream.Write(new byte[] { 0, 0, 0, 16, 8, 1 });
+                }
+                catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException)
+                {
+                }
+                Close();
             }
 
             public void Close()

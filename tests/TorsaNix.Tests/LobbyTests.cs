@@ -58,8 +58,11 @@ namespace TorsaNix.Tests
 
                 bool exited = false;
                 lobby.ExitedLobby += () => exited = true;
-                lobby.ExitLobby();
-                online.RunUntil(() => exited && (int)bobLobby.LobbyPlayers.Count == 1);
+                var exits = new List<bool>();
+                lobby.ExitLobby(exits.Add);
+                lobby.ExitLobby(exits.Add);
+                online.RunUntil(() => exited && exits.Count == 2 && (int)bobLobby.LobbyPlayers.Count == 1);
+                Assert.Equal(new[] { true, true }, exits);
             }
         }
 

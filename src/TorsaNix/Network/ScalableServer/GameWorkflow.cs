@@ -36,13 +36,15 @@ namespace TorsaNix.Network.ScalableServer
             _authenticationWorkflow.DeAuthenticated += AuthenticationWorkflowDidDeAuthenticate;
         }
         /// <summary>
-        /// Only the authentication subscriptions are removed; if authenticated at dispose time, the
-        /// server notification handlers stay attached to the connection.
+        /// The authentication subscriptions are removed, and so are the server notification and
+        /// presence handlers still attached to the connection.
         /// </summary>
         public void Dispose()
         {
             _authenticationWorkflow.Authenticated -= AuthenticationWorkflowDidAuthenticate;
             _authenticationWorkflow.DeAuthenticated -= AuthenticationWorkflowDidDeAuthenticate;
+            AuthenticationWorkflowDidDeAuthenticate();
+            _serverConnection.PlayerPresenceUpdateRequestReceived -= ServerConnectionDidReceivePlayerPresenceUpdateRequest;
         }
         #endregion
 

@@ -39,13 +39,14 @@ namespace TorsaNix.Network.ScalableServer
 
 
         /// <summary>
-        /// Detaches only the authentication events. Server push handlers attached in
-        /// AuthenticationWorkflowDidAuthenticate are left as they are here.
+        /// Detaches the authentication events, and the server push handlers attached in
+        /// AuthenticationWorkflowDidAuthenticate.
         /// </summary>
         public void Dispose()
         {
             _authenticationWorkflow.Authenticated -= AuthenticationWorkflowDidAuthenticate;
             _authenticationWorkflow.DeAuthenticated -= AuthenticationWorkflowDidDeAuthenticate;
+            AuthenticationWorkflowDidDeAuthenticate();
         }
 
 
@@ -971,8 +972,6 @@ namespace TorsaNix.Network.ScalableServer
                     }
                     CallPresenceDidChange(_presences);
                 }
-
-                ResetPresence();
             }
         }
 

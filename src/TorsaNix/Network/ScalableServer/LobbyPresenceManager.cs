@@ -48,6 +48,7 @@ namespace TorsaNix.Network.ScalableServer
         {
             _authenticationWorkflow.Authenticated -= AuthenticationWorkflowDidAuthenticate;
             _authenticationWorkflow.DeAuthenticated -= AuthenticationWorkflowDidDeAuthenticate;
+            StopUnsubscribeTimer();
         }
 
         #region event callbacks

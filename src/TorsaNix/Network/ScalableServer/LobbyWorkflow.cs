@@ -201,10 +201,10 @@ namespace TorsaNix.Network.ScalableServer
 				return;
 			}
 
-            if (!GalterixTester.Test(_exitLobbyCompletionHandlers.Count == 0, GalterixLogger.Severity.Warning, _kModuleName, "Previous Exit Lobby completion will be discarted")) {
+            if (!GalterixTester.Test(_enterLobbyCompletionHandlers.Count == 0, GalterixLogger.Severity.Warning, _kModuleName, "Previous Enter Lobby completion will be discarted")) {
                 // Dequeue all
-                Action<bool> exitCompletion;
-                while (_exitLobbyCompletionHandlers.TryDequeue(out exitCompletion)) {}
+                Action<bool> enterCompletion;
+                while (_enterLobbyCompletionHandlers.TryDequeue(out enterCompletion)) {}
             }
             
 			// forceSendingRequest sends even from ExitingLobby or NotInLobby, and the completion
@@ -670,13 +670,13 @@ namespace TorsaNix.Network.ScalableServer
 			{
 				// Adding or removing a listener only logs warnings; it never blocks the
 				// subscription.
-				GalterixTester.Test(_subscribedToObservableGames == false, GalterixLogger.Severity.Warning, _kModuleName, "You should SubscribeToObservableGames");
+				GalterixTester.Test(_subscribedToObservableGames == true, GalterixLogger.Severity.Warning, _kModuleName, "You should SubscribeToObservableGames");
 				_observableGamesUpdated += value;
 			}
 			remove
 			{
 				_observableGamesUpdated -= value;
-				GalterixTester.Test(_observableGamesUpdated == null && _subscribedToObservableGames == true, GalterixLogger.Severity.Warning, _kModuleName, "Don't forget to UnSubscribeToObservableGames");
+				GalterixTester.Test(!(_observableGamesUpdated == null && _subscribedToObservableGames == true), GalterixLogger.Severity.Warning, _kModuleName, "Don't forget to UnSubscribeToObservableGames");
 			}
 		}
 
@@ -691,7 +691,7 @@ namespace TorsaNix.Network.ScalableServer
 				if(!GalterixTester.Test(LobbyState == LobbyState.InLobby, GalterixLogger.Severity.Error, _kModuleName, () => string.Format("ObservableGames are only available in the Lobby (LobbyState={0})", LobbyState))) {
 					return null;
 				}
-				GalterixTester.Test(_subscribedToObservableGames == false, GalterixLogger.Severity.Warning, _kModuleName, "You should SubscribeToObservableGames");
+				GalterixTester.Test(_subscribedToObservableGames == true, GalterixLogger.Severity.Warning, _kModuleName, "You should SubscribeToObservableGames");
 				return _observableGames;
 			}
 			private set

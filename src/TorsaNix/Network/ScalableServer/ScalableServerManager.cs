@@ -49,7 +49,7 @@ namespace TorsaNix.Network.ScalableServer
 
         /// <summary>
         /// Each component is disposed and then released. LobbyPresenceManager.Dispose unhooks from
-        /// AuthenticationWorkflow, which is disposed earlier and is still referenced at that point.
+        /// AuthenticationWorkflow, which is disposed earlier and which it still references itself.
         /// </summary>
         private void OnApplicationQuit()
         {
@@ -57,7 +57,7 @@ namespace TorsaNix.Network.ScalableServer
             ServerConnection = null;
 
             AuthenticationWorkflow.Dispose();
-            ServerConnection = null;
+            AuthenticationWorkflow = null;
 
             HeartbeatWorkflow.Dispose();
             HeartbeatWorkflow = null;

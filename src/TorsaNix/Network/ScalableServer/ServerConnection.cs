@@ -97,7 +97,7 @@ namespace TorsaNix.Network.ScalableServer
         #region Constructors
 
         /// <summary>
-        /// The heartbeat handler is attached on each successful connect and removed on a failed
+        /// The heartbeat handler is attached once on a successful connect and removed on a failed
         /// connect. Reachability from the community hub is linked now if the hub is already
         /// running, and otherwise when it starts.
         /// </summary>
@@ -112,6 +112,8 @@ namespace TorsaNix.Network.ScalableServer
 
             ConnectedToServer += delegate
             {
+                CoreApplication.Instance.ScalableServerManager.HeartbeatWorkflow.HeartbeatStateDidChange -=
+                    HeartbeatStateDidChange;
                 CoreApplication.Instance.ScalableServerManager.HeartbeatWorkflow.HeartbeatStateDidChange +=
                     HeartbeatStateDidChange;
             };
@@ -491,8 +493,9 @@ namespace TorsaNix.Network.ScalableServer
         }
 
         /// <summary>
-        /// NotConnected is set first so that pending send and read callbacks see it and stop.
-        /// Streams are closed from the outermost inward, then the socket.
+        /// NotConnected is set first so that pending send and read callbacks see it and stop. The
+        /// packet in flight and the bytes of a partial frame go with the connection. Streams are
+        /// closed from the outermost inward, then the socket.
         /// </summary>
         private void CloseConnection()
         {
@@ -502,6 +505,8 @@ namespace TorsaNix.Network.ScalableServer
 
             ConnectionState = ConnectionState.NotConnected;
             _readyToReceive = false;
+            _packetBeingSent = null;
+            _receivedBufferPacket.Bytes.Clear();
 
             if (_sslStream != null)
             {
