@@ -75,12 +75,14 @@ namespace TorsaNix.UserInterface
         private void _AuthenticatedToScalableServer(AsyncConnectedRequest request, long packetId)
         {
             CoreApplication.Instance.ScalableServerManager.ServerConnection.AsyncConnectedRequestReceived -= _AuthenticatedToScalableServer;
+            CoreApplication.Instance.ScalableServerManager.ServerConnection.AsyncConnectionErrorRequestReceived -= _FailedToAuthenticateToScalableServer;
             CallOnSuccess();
         }
 
         private void _FailedToAuthenticateToScalableServer(AsyncConnectionErrorRequest request, long packetId)
         {
             CoreApplication.Instance.ScalableServerManager.ServerConnection.AsyncConnectionErrorRequestReceived -= _FailedToAuthenticateToScalableServer;
+            CoreApplication.Instance.ScalableServerManager.ServerConnection.AsyncConnectedRequestReceived -= _AuthenticatedToScalableServer;
             CallOnFailure();
         }
     }

@@ -41,6 +41,12 @@ namespace TorsaNix.UserInterface
 			// refiltered the last results.
 			if (_searchOrFilterText.Length < 2) 
 			{
+				// A pending wait would query with the short text.
+				if (_coroutineRefresh != null)
+				{
+					StopCoroutine (_coroutineRefresh);
+					_coroutineRefresh = null;
+				}
 				return;
 			}
 
@@ -93,6 +99,9 @@ namespace TorsaNix.UserInterface
 
 			if (result != null)
 			{
+				// Each response replaces the results, so those of an earlier query are not kept.
+				_playerToOwner.Clear();
+				_playerListFromRESTAPI.Clear();
 				var elements = result.Elements;
 				foreach (var element in elements)
 				{

@@ -139,6 +139,7 @@ namespace TorsaNix.UserInterface
         {
             foreach (var m in _modules)
                 m?.Dispose();
+            _tabBar.OnTabBarDidSelectItem -= _OnTabBarDidSelectItem;
 
             var notificationCenter = CoreApplication.Instance.NotificationCenter;
             notificationCenter.RemoveObserver(this, "PlayerOverlayShowPlayerNotification");
@@ -175,7 +176,7 @@ namespace TorsaNix.UserInterface
         /// </summary>
         public void AddModule(PlayerListModule module, int index)
         {
-            // The list is refilled only after RemoveModule has emptied it.
+            // The list is refilled only if it is empty.
             if (_modules.Count == 0)
             {
                 for (int i = 0; i < 4; ++i)
@@ -187,8 +188,7 @@ namespace TorsaNix.UserInterface
         }
 
         /// <summary>
-        /// RemoveAt shrinks the list, so every later module moves down one slot and gets a new tag
-        /// and tab prefab on the next reload.
+        /// Empties the module's slot, so the other modules keep their slots, tags and tab prefabs.
         /// </summary>
         public void RemoveModule(PlayerListModule module)
         {
@@ -196,7 +196,7 @@ namespace TorsaNix.UserInterface
             if (idx == -1)
                 return;
 
-            _modules.RemoveAt(idx);
+            _modules[idx] = null;
             _needsToReloadTabs = true;
         }
 
@@ -252,7 +252,7 @@ namespace TorsaNix.UserInterface
             _tabBar.TabBarItems = items;
             _tabBar.UpdateTabs();
 
-            // An empty list is only reachable after RemoveModule has removed every slot.
+            // An empty list is only reachable before Awake has filled the slots.
             if (_modules.Count == 0)
                 SelectedModule = null;
             else
@@ -406,7 +406,7 @@ namespace TorsaNix.UserInterface
         {
             CoreApplication.Instance.ScalableServerManager.GeneralWorkflow.AddBuddy((ErrorCode? code) =>
             {
-                cell.CallBackRemoveBuddy(player, code == null);
+                cell.CallBackAddBuddy(player, code == null);
                 // Re-fetched whether or not the call succeeded, so the local list follows the
                 // server.
                 GetBuddiesList();
@@ -417,7 +417,7 @@ namespace TorsaNix.UserInterface
         {
             CoreApplication.Instance.ScalableServerManager.GeneralWorkflow.RemoveBuddy((ErrorCode? code) =>
             {
-                cell.CallBackAddBuddy(player, code == null);
+                cell.CallBackRemoveBuddy(player, code == null);
                 GetBuddiesList();
             }, player.WWWId);
         }

@@ -60,7 +60,8 @@ namespace TorsaNix.UserInterface
 
             _pointerOverSystem = system;
 
-            if (_pointerOverSystem != null)
+            // A disabled item is registered by OnEnable.
+            if (_pointerOverSystem != null && isActiveAndEnabled)
             {
                 _pointerOverSystem.AddItem(this);
             }

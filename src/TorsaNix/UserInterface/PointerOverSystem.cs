@@ -87,7 +87,9 @@ namespace TorsaNix.UserInterface
             }
 
             _enterDetected = false;
-            _coroutineFadeIn = CoreApplication.Instance.StartCoroutine(FadeIn());
+            // At full opacity there is nothing to fade in, and no fade-in is left to wait for.
+            if (_target.alpha < 1)
+                _coroutineFadeIn = CoreApplication.Instance.StartCoroutine(FadeIn());
         }
 
         private IEnumerator FadeIn()

@@ -28,6 +28,7 @@ namespace TorsaNix.UserInterface
 
         private int? _localId;
         private int? _globalId;
+        private Coroutine _retryPresenceCoroutine;
 
         public void InitWithPlayerGlobalId(int globalId)
         {
@@ -37,7 +38,10 @@ namespace TorsaNix.UserInterface
             {
                 return;
             }
-            // Only one id is set at a time, so Start and Stop pick the matching branch.
+            // Only one id is set at a time, so Start and Stop pick the matching branch. What the
+            // previous id started is stopped first.
+            if (enabled)
+                StopListeningToPresence();
             _localId = null;
             _globalId = globalId;
 
@@ -51,6 +55,8 @@ namespace TorsaNix.UserInterface
             {
                 return;
             }
+            if (enabled)
+                StopListeningToPresence();
             // Stored plus one; this is the key compared against the game workflow's presence
             // dictionary, e.g. local id 0 is looked up as 1.
             _localId = localId + 1;
@@ -91,7 +97,7 @@ namespace TorsaNix.UserInterface
                 // StartCoroutine needs an active object, so the retry loop is skipped while
                 // inactive.
                 if (isActiveAndEnabled)
-                    StartCoroutine(retryPresence());
+                    _retryPresenceCoroutine = StartCoroutine(retryPresence());
             }
             else if (_localId != null)
             {
@@ -110,7 +116,8 @@ namespace TorsaNix.UserInterface
                 CoreApplication.Instance.ScalableServerManager.ServerConnection.AsyncBuddyPresencePartialUpdateRequestReceived -= onPresenceUpdated;
                 CoreApplication.Instance.ScalableServerManager.ServerConnection.SendUnregisterPresenceRequest(new List<int> { _globalId.Value });
                 CoreApplication.Instance.ScalableServerManager.LobbyPresenceManager.Unsubscribe(_globalId.Value, this);
-                StopCoroutine(retryPresence());
+                if (_retryPresenceCoroutine != null)
+                    StopCoroutine(_retryPresenceCoroutine);
             }
             else if (_localId != null)
             {
