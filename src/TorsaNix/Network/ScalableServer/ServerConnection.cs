@@ -653,7 +653,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(540);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AnswerInvitationRequestFieldNumber);
             AnswerInvitationRequest request = new AnswerInvitationRequest();
             request.GameId = gameId;
             request.Accept = accept;
@@ -674,7 +674,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(605);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AskPlayerInfoRequestFieldNumber);
             AskPlayerInfoRequest request = new AskPlayerInfoRequest();
             request.PlayerId = playerId;
             pck.Payload.AskPlayerInfoRequest = request;
@@ -688,7 +688,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(408);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AskServerStatisticsRequestFieldNumber);
             AskServerStatisticsRequest request = new AskServerStatisticsRequest();
             request.Subscribe = subscribe;
             pck.Payload.AskServerStatisticsRequest = request;
@@ -703,7 +703,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(400);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncAuthRequestFieldNumber);
             AsyncAuthRequest request = new AsyncAuthRequest();
 
             request.Name = name;
@@ -724,7 +724,7 @@ namespace TorsaNix.Network.ScalableServer
                 return 0;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(515);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncBuddyListRequestFieldNumber);
             AsyncBuddyListRequest request = new AsyncBuddyListRequest();
             if (webCardFilter != null)
             {
@@ -742,7 +742,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(518);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncBuddyManagementRequestFieldNumber);
             AsyncBuddyManagementRequest request = new AsyncBuddyManagementRequest();
             request.Operation = operation;
             request.Buddy = buddy;
@@ -757,7 +757,7 @@ namespace TorsaNix.Network.ScalableServer
         /// </summary>
         public void SendAsyncDisconnectRequest(Action callBackSent = null)
         {
-            Packet pck = GeneratePacketWithRequestNumber(401);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncDisconnectRequestFieldNumber);
             AsyncDisconnectRequest request = new AsyncDisconnectRequest();
 
             pck.Payload.AsyncDisconnectRequest = request;
@@ -774,7 +774,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(560);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncIgnoreListRequestFieldNumber);
             AsyncIgnoreListRequest request = new AsyncIgnoreListRequest();
 
             pck.Payload.AsyncIgnoreListRequest = request;
@@ -788,7 +788,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(562);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncIgnoreManagementRequestFieldNumber);
             AsyncIgnoreManagementRequest request = new AsyncIgnoreManagementRequest();
             request.Operation = operation;
             request.Ignore = ignore;
@@ -804,7 +804,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(412);
+            Packet pck = GeneratePacketWithRequestNumber(Message.AsyncUnlinkDeviceRequestFieldNumber);
             AsyncUnlinkDeviceRequest request = new AsyncUnlinkDeviceRequest();
             request.Device = device;
 
@@ -825,7 +825,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(501);
+            Packet pck = GeneratePacketWithRequestNumber(Message.CommitActionRequestFieldNumber);
             CommitActionRequest request = new CommitActionRequest();
             request.GameId = gameId;
             request.PlayerId = localPlayerId;
@@ -865,7 +865,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(405);
+            Packet pck = GeneratePacketWithRequestNumber(Message.EngageGameWithFriendsRequestFieldNumber);
             EngageGameWithFriendsRequest request = new EngageGameWithFriendsRequest();
             request.Friends.AddRange(friends);
             request.Configuration = gameConfiguration;
@@ -896,7 +896,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(600);
+            Packet pck = GeneratePacketWithRequestNumber(Message.EnterLobbyRequestFieldNumber);
             EnterLobbyRequest request = new EnterLobbyRequest();
             pck.Payload.EnterLobbyRequest = request;
             EnqueuePacketToBeSentToServer(pck);
@@ -909,7 +909,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(602);
+            Packet pck = GeneratePacketWithRequestNumber(Message.ExitLobbyRequestFieldNumber);
             ExitLobbyRequest request = new ExitLobbyRequest();
             pck.Payload.ExitLobbyRequest = request;
             EnqueuePacketToBeSentToServer(pck);
@@ -922,7 +922,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(531);
+            Packet pck = GeneratePacketWithRequestNumber(Message.GameAbortedConfirmationRequestFieldNumber);
             GameAbortedConfirmationRequest request = new GameAbortedConfirmationRequest();
             request.GameId = gameId;
             request.PlayerId = localPlayerId;
@@ -937,7 +937,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(513);
+            Packet pck = GeneratePacketWithRequestNumber(Message.GameForfeitRequestFieldNumber);
             GameForfeitRequest request = new GameForfeitRequest();
             request.GameId = gameId;
             pck.Payload.GameForfeitRequest = request;
@@ -952,7 +952,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(522);
+            Packet pck = GeneratePacketWithRequestNumber(Message.GameOutcomeConfirmationRequestFieldNumber);
             GameOutcomeConfirmationRequest request = new GameOutcomeConfirmationRequest();
             request.GameId = gameId;
             request.PlayerId = localPlayerId;
@@ -967,7 +967,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(507);
+            Packet pck = GeneratePacketWithRequestNumber(Message.GameOverRequestFieldNumber);
             GameOverRequest request = new GameOverRequest();
             request.GameId = gameId;
             if (achievementsAwarded != null)
@@ -992,7 +992,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(535);
+            Packet pck = GeneratePacketWithRequestNumber(Message.GetChatHistoryRequestFieldNumber);
             GetChatHistoryRequest request = new GetChatHistoryRequest();
             if (gameId.HasValue)
             {
@@ -1010,7 +1010,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(546);
+            Packet pck = GeneratePacketWithRequestNumber(Message.GetClocksRequestFieldNumber);
             GetClocksRequest request = new GetClocksRequest();
             request.GameId = gameId;
             pck.Payload.GetClocksRequest = request;
@@ -1024,7 +1024,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(538);
+            Packet pck = GeneratePacketWithRequestNumber(Message.LeaveSyncGameRequestFieldNumber);
             LeaveSyncGameRequest request = new LeaveSyncGameRequest();
             request.GameId = gameId;
             pck.Payload.LeaveSyncGameRequest = request;
@@ -1043,7 +1043,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(607);
+            Packet pck = GeneratePacketWithRequestNumber(Message.LobbyCreateGameRequestFieldNumber);
             LobbyCreateGameRequest request = new LobbyCreateGameRequest();
             request.Configuration = gameConfiguration;
             request.Password = password;
@@ -1073,7 +1073,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(610);
+            Packet pck = GeneratePacketWithRequestNumber(Message.LobbyJoinGameRequestFieldNumber);
             LobbyJoinGameRequest request = new LobbyJoinGameRequest();
             request.GameId = gameId;
             request.Password = password;
@@ -1093,7 +1093,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(613);
+            Packet pck = GeneratePacketWithRequestNumber(Message.LobbyLeaveGameRequestFieldNumber);
             LobbyLeaveGameRequest request = new LobbyLeaveGameRequest();
             request.GameId = gameId;
             pck.Payload.LobbyLeaveGameRequest = request;
@@ -1107,7 +1107,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(615);
+            Packet pck = GeneratePacketWithRequestNumber(Message.LobbyStartGameRequestFieldNumber);
             LobbyStartGameRequest request = new LobbyStartGameRequest();
             request.GameId = gameId;
             request.FillWithRobots = fillWithRobots;
@@ -1131,7 +1131,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(524);
+            Packet pck = GeneratePacketWithRequestNumber(Message.MulticastChatRequestFieldNumber);
             MulticastChatRequest request = new MulticastChatRequest();
             request.Text = text;
             if (gameId.HasValue)
@@ -1157,7 +1157,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(502);
+            Packet pck = GeneratePacketWithRequestNumber(Message.MulticastDataRequestFieldNumber);
             MulticastDataRequest request = new MulticastDataRequest();
             request.GameId = gameId;
             request.Data = ByteString.CopyFrom(data);
@@ -1174,7 +1174,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(527);
+            Packet pck = GeneratePacketWithRequestNumber(Message.RegisterPresenceRequestFieldNumber);
             RegisterPresenceRequest request = new RegisterPresenceRequest();
             request.PlayerIds.AddRange(playerIds);
             pck.Payload.RegisterPresenceRequest = request;
@@ -1188,7 +1188,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(539);
+            Packet pck = GeneratePacketWithRequestNumber(Message.ResumeSyncGameRequestFieldNumber);
             ResumeSyncGameRequest request = new ResumeSyncGameRequest();
             request.GameId = gameId;
             pck.Payload.ResumeSyncGameRequest = request;
@@ -1202,7 +1202,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(650);
+            Packet pck = GeneratePacketWithRequestNumber(Message.StartObserveGameRequestFieldNumber);
             StartObserveGameRequest request = new StartObserveGameRequest();
             request.GameId = gameId;
             pck.Payload.StartObserveGameRequest = request;
@@ -1216,7 +1216,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
             
-            Packet pck = GeneratePacketWithRequestNumber(651);
+            Packet pck = GeneratePacketWithRequestNumber(Message.StopObserveGameRequestFieldNumber);
             StopObserveGameRequest request = new StopObserveGameRequest();
             request.GameId = gameId;
             pck.Payload.StopObserveGameRequest = request;
@@ -1230,7 +1230,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(532);
+            Packet pck = GeneratePacketWithRequestNumber(Message.SubscribePresenceRequestFieldNumber);
             pck.Payload.SubscribePresenceRequest = new SubscribePresenceServiceRequest();
             EnqueuePacketToBeSentToServer(pck);
         }
@@ -1242,7 +1242,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(620);
+            Packet pck = GeneratePacketWithRequestNumber(Message.SubscribeToObservableGameListRequestFieldNumber);
             SubscribeToObservableGameListRequest request = new SubscribeToObservableGameListRequest();
             request.Subscribe = subscribe;
             pck.Payload.SubscribeToObservableGameListRequest = request;
@@ -1256,7 +1256,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(534);
+            Packet pck = GeneratePacketWithRequestNumber(Message.SwitchedToGameRequestFieldNumber);
             SwitchedToGameRequest request = new SwitchedToGameRequest();
             if (gameId.HasValue)
             {
@@ -1274,7 +1274,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(528);
+            Packet pck = GeneratePacketWithRequestNumber(Message.UnregisterPresenceRequestFieldNumber);
             UnregisterPresenceRequest request = new UnregisterPresenceRequest();
             request.PlayerIds.AddRange(playerIds);
             pck.Payload.UnregisterPresenceRequest = request;
@@ -1288,7 +1288,7 @@ namespace TorsaNix.Network.ScalableServer
                 return;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(533);
+            Packet pck = GeneratePacketWithRequestNumber(Message.UnsubscribePresenceRequestFieldNumber);
             pck.Payload.UnsubscribePresenceRequest = new UnsubscribePresenceServiceRequest();
             EnqueuePacketToBeSentToServer(pck);
         }
@@ -1300,7 +1300,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(566);
+            Packet pck = GeneratePacketWithRequestNumber(Message.UpdateUserDataRequestFieldNumber);
             UpdateUserDataRequest request = new UpdateUserDataRequest();
             request.GameId = gameId;
             request.UserData = ByteString.CopyFrom(userData);
@@ -1318,7 +1318,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(511);
+            Packet pck = GeneratePacketWithRequestNumber(Message.WhatsNewPussycatRequestFieldNumber);
             WhatsNewPussycatRequest request = new WhatsNewPussycatRequest();
             if (gameId.HasValue)
             {
@@ -1341,7 +1341,7 @@ namespace TorsaNix.Network.ScalableServer
                 return -1;
             }
 
-            Packet pck = GeneratePacketWithRequestNumber(777);
+            Packet pck = GeneratePacketWithRequestNumber(Message.PingRequestFieldNumber);
             com.zenmerix.mm.PingRequest request = new com.zenmerix.mm.PingRequest();
             request.Timestamp = ScalableServerHelper.Timestamp;
             pck.Payload.PingRequest = request;
@@ -1402,7 +1402,7 @@ namespace TorsaNix.Network.ScalableServer
                         Packet packet = packetObject.Key;
                         Action sentCallback = packetObject.Value;
                         GalterixLogger.Severity severity = GalterixLogger.Severity.Info;
-                        if (packet.Payload.RequestNumber == 777)
+                        if (packet.Payload.RequestNumber == Message.PingRequestFieldNumber)
                         {
                             severity = GalterixLogger.Severity.Debug;
                         }
@@ -1666,11 +1666,11 @@ namespace TorsaNix.Network.ScalableServer
             GalterixLogger.Severity severity = GalterixLogger.Severity.Info;
             switch (receivedMessage.RequestNumber)
             {
-                case 407:
-                case 505:
+                case Message.AsyncConnectionErrorRequestFieldNumber:
+                case Message.ErrorRequestFieldNumber:
                     severity = GalterixLogger.Severity.Error;
                     break;
-                case 777:
+                case Message.PingRequestFieldNumber:
                     severity = GalterixLogger.Severity.Debug;
                     break;
             }
@@ -1678,152 +1678,152 @@ namespace TorsaNix.Network.ScalableServer
             
             switch (receivedMessage.RequestNumber)
             {
-                case 523:
+                case Message.ActionCommitedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ActionCommitedRequestReceived, receivedMessage.ActionCommitedRequest, packetId);
                     break;
-                case 500:
+                case Message.ActionRequiredRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ActionRequiredRequestReceived, receivedMessage.ActionRequiredRequest, packetId);
                     break;
-                case 519:
+                case Message.AsyncBuddyAddedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncBuddyAddedRequestReceived, receivedMessage.AsyncBuddyAddedRequest, packetId);
                     break;
-                case 516:
+                case Message.AsyncBuddyListContentRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncBuddyListContentRequestReceived, receivedMessage.AsyncBuddyListContentRequest, packetId);
                     break;
-                case 517:
+                case Message.AsyncBuddyPresencePartialUpdateRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncBuddyPresencePartialUpdateRequestReceived, receivedMessage.AsyncBuddyPresencePartialUpdateRequest, packetId);
                     break;
-                case 520:
+                case Message.AsyncBuddyRemovedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncBuddyRemovedRequestReceived, receivedMessage.AsyncBuddyRemovedRequest, packetId);
                     break;
-                case 406:
+                case Message.AsyncConnectedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncConnectedRequestReceived, receivedMessage.AsyncConnectedRequest, packetId);
                     break;
-                case 407:
+                case Message.AsyncConnectionErrorRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncConnectionErrorRequestReceived, receivedMessage.AsyncConnectionErrorRequest, packetId);
                     break;
-                case 413:
+                case Message.AsyncDeviceUnlinkedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncDeviceUnlinkedRequestReceived, receivedMessage.AsyncDeviceUnlinkedRequest, packetId);
                     break;
-                case 563:
+                case Message.AsyncIgnoreAddedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncIgnoreAddedRequestReceived, receivedMessage.AsyncIgnoreAddedRequest, packetId);
                     break;
-                case 561:
+                case Message.AsyncIgnoreListContentRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncIgnoreListContentRequestReceived, receivedMessage.AsyncIgnoreListContentRequest, packetId);
                     break;
-                case 564:
+                case Message.AsyncIgnoreRemovedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(AsyncIgnoreRemovedRequestReceived, receivedMessage.AsyncIgnoreRemovedRequest, packetId);
                     break;
-                case 526:
+                case Message.ClientChatBlockedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ClientChatBlockedRequestReceived, receivedMessage.ClientChatBlockedRequest, packetId);
                     break;
-                case 536:
+                case Message.ClientChatHistoryRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ClientChatHistoryRequestReceived, receivedMessage.ClientChatHistoryRequest, packetId);
                     break;
-                case 525:
+                case Message.ClientChatRequestFieldNumber:
                      EventManager.Instance.QueueEvent(ClientChatRequestReceived, receivedMessage.ClientChatRequest, packetId);
                     break;
-                case 503:
+                case Message.ClientDataRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ClientDataRequestReceived, receivedMessage.ClientDataRequest, packetId);
                     break;
-                case 547:
+                case Message.ClocksStatusRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ClocksStatusRequestReceived, receivedMessage.ClocksStatusRequest, packetId);
                     break;
-                case 505:
+                case Message.ErrorRequestFieldNumber:
                     HandleErrorRequest(receivedMessage.ErrorRequest);
                     EventManager.Instance.QueueEvent(ErrorRequestReceived, receivedMessage.ErrorRequest, packetId);
                     break;
-                case 530:
+                case Message.GameAbortedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameAbortedRequestReceived, receivedMessage.GameAbortedRequest, packetId);
                     break;
-                case 404:
+                case Message.GameCreatedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameCreatedRequestReceived, receivedMessage.GameCreatedRequest, packetId);
                     break;
-                case 514:
+                case Message.GameForfeitedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameForfeitedRequestReceived, receivedMessage.GameForfeitedRequest, packetId);
                     break;
-                case 652:
+                case Message.GameObservedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameObservedRequestReceived, receivedMessage.GameObservedRequest, packetId);
                     break;
-                case 508:
+                case Message.GameOutcomeRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameOutcomeRequestReceived, receivedMessage.GameOutcomeRequest, packetId);
                     break;
-                case 568:
+                case Message.GameStateUpdatedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameStateUpdatedRequestReceived, receivedMessage.GameStateUpdatedRequest, packetId);
                     break;
-                case 512:
+                case Message.GameStatusReportRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameStatusReportRequestReceived, receivedMessage.GameStatusReportRequest, packetId);
                     break;
-                case 567:
+                case Message.UserDataUpdatedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(UserDataUpdatedRequestReceived, receivedMessage.UserDataUpdatedRequest, packetId);
                     break;
-                case 569:
+                case Message.GameUserDataUpdatedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(GameUserDataUpdatedRequestReceived, receivedMessage.GameUserDataUpdatedRequest, packetId);
                     break;
-                case 541:
+                case Message.InvitationAnsweredRequestFieldNumber:
                     EventManager.Instance.QueueEvent(InvitationAnsweredRequestReceived, receivedMessage.InvitationAnsweredRequest, packetId);
                     break;
-                case 601:
+                case Message.LobbyEnteredRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyEnteredRequestReceived, receivedMessage.LobbyEnteredRequest, packetId);
                     break;
-                case 603:
+                case Message.LobbyExitedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyExitedRequestReceived, receivedMessage.LobbyExitedRequest, packetId);
                     break;
-                case 608:
+                case Message.LobbyGameCreatedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyGameCreatedRequestReceived, receivedMessage.LobbyGameCreatedRequest, packetId);
                     break;
-                case 609:
+                case Message.LobbyGameListRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyGameListRequestReceived, receivedMessage.LobbyGameListRequest, packetId);
                     break;
-                case 612:
+                case Message.LobbyJoinDeniedRequestFieldNumber:
                      EventManager.Instance.QueueEvent(LobbyJoinDeniedRequestReceived, receivedMessage.LobbyJoinDeniedRequest, packetId);
                     break;
-                case 611:
+                case Message.LobbyNewPlayerRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyNewPlayerRequestReceived, receivedMessage.LobbyNewPlayerRequest, packetId);
                     break;
-                case 606:
+                case Message.LobbyPlayerInfoRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyPlayerInfoRequestReceived, receivedMessage.LobbyPlayerInfoRequest, packetId);
                     break;
-                case 614:
+                case Message.LobbyPlayerLeftGameRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyPlayerLeftGameRequestReceived, receivedMessage.LobbyPlayerLeftGameRequest, packetId);
                     break;
-                case 604:
+                case Message.LobbyPlayerListRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyPlayerListRequestReceived, receivedMessage.LobbyPlayerListRequest, packetId);
                     break;
-                case 616:
+                case Message.LobbyStartGameDeniedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(LobbyStartGameDeniedRequestReceived, receivedMessage.LobbyStartGameDeniedRequest, packetId);
                     break;
-                case 622:
+                case Message.ObservableGameListRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ObservableGameListRequestReceived, receivedMessage.ObservableGameListRequest, packetId);
                     break;
-                case 506:
+                case Message.PlayerPresenceUpdateRequestFieldNumber:
                     EventManager.Instance.QueueEvent(PlayerPresenceUpdateRequestReceived, receivedMessage.PlayerPresenceUpdateRequest, packetId);
                     break;
-                case 537:
+                case Message.PlayerReplacedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(PlayerReplacedRequestReceived, receivedMessage.PlayerReplacedRequest, packetId);
                     break;
-                case 504:
+                case Message.PlayerTimeoutRequestFieldNumber:
                     EventManager.Instance.QueueEvent(PlayerTimeoutRequestReceived, receivedMessage.PlayerTimeoutRequest, packetId);
                     break;
-                case 409:
+                case Message.ServerStatisticsRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ServerStatisticsRequestReceived, receivedMessage.ServerStatisticsRequest, packetId);
                     break;
-                case 621:
+                case Message.SubscribedToObservableGameListRequestFieldNumber:
                     EventManager.Instance.QueueEvent(SubscribedToObservableGameListRequestReceived, receivedMessage.SubscribedToObservableGameListRequest, packetId);
                     break;
-                case 565:
+                case Message.UserUpdateDataRequiredRequestFieldNumber:
                     EventManager.Instance.QueueEvent(UserDataUpdateRequiredRequestReceived, receivedMessage.UserUpdateDataRequiredRequest, packetId);
                     break;
-                case 509:
+                case Message.PlayerIdleProgressRequestFieldNumber:
                     EventManager.Instance.QueueEvent(PlayerIdleProgressRequestReceived, receivedMessage.PlayerIdleProgressRequest, packetId);
                     break;
-                case 543:
+                case Message.ClockPausedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ClockPausedRequestReceived, receivedMessage.ClockPausedRequest, packetId);
                     break;
-                case 545:
+                case Message.ClockResumedRequestFieldNumber:
                     EventManager.Instance.QueueEvent(ClockResumedRequestReceived, receivedMessage.ClockResumedRequest, packetId);
                     break;
-                case 777:
+                case Message.PingRequestFieldNumber:
                     EventManager.Instance.QueueEvent(PingRequestReceived, receivedMessage.PingRequest, packetId);
                     break;
                 default:
