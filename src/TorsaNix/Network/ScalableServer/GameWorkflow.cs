@@ -75,7 +75,7 @@ namespace TorsaNix.Network.ScalableServer
         public delegate void GameCreatedListener(
             int invitedBy,
             int localPlayerId,
-            GameDetails onComplete);
+            GameDetails gameDetails);
         public delegate void GameForfeitedListener(long gameId, int playerId, bool aborted);
         public delegate void GameStateUpdatedListener(
             long gameId,

@@ -431,7 +431,7 @@ namespace TorsaNix.Network.ScalableServer
         /// - awardName: the name of the award.
         /// - awardSuitableFor: the game name that can display the award.
         /// </param>
-        /// <param name="webCardFiter"></param>
+        /// <param name="webCardFilter"></param>
         /// The web card filter: only player with web cards matching the filter will be answered. This filter accepts
         /// several different filter types:
         /// * Match exactly the web card content. For instant the top message “foo bar” will matches only if the web card is
@@ -446,7 +446,7 @@ namespace TorsaNix.Network.ScalableServer
         /// web card starting with “foo” you have to search “foo*”. Searching “foo *” will simply not match.
         /// * The filter does not allow to match a prefix having “*” character inside. Any additional “*” characters inside a prefix will simply be ignored. So if you put “foo*bar” in the filter, it will just be equivalent to “foo”
         /// </param>
-        public void GetIgnoreList(Action<ErrorCode?, List<com.zenmerix.Player>> completion, List<string> webCardFiter = null)
+        public void GetIgnoreList(Action<ErrorCode?, List<com.zenmerix.Player>> completion, List<string> webCardFilter = null)
         {
             if (!GalterixTester.Test(_authenticationWorkflow.AuthenticationState == AuthenticationState.Authenticated, GalterixLogger.Severity.Error, _kModuleName, "Trying to GetIgnoreList without being authenticated", 6)) {
                 completion?.Invoke(ErrorCode.WrongState, null);

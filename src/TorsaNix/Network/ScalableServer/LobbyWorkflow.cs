@@ -155,8 +155,8 @@ namespace TorsaNix.Network.ScalableServer
 
             if (!GalterixTester.Test(_exitLobbyCompletionHandlers.Count == 0, GalterixLogger.Severity.Warning, _kModuleName, "Previous Exit Lobby completion will be discarted")) {
                 // Dequeue all
-                Action<bool> enterCompletion;
-                while (_exitLobbyCompletionHandlers.TryDequeue(out enterCompletion)) {}
+                Action<bool> exitCompletion;
+                while (_exitLobbyCompletionHandlers.TryDequeue(out exitCompletion)) {}
             }
             
             // forceSendingRequest sends a new request even from EnteringLobby or InLobby, and the

@@ -169,9 +169,9 @@ namespace TorsaNix.Network.ScalableServer
 
                 try
                 {
-                    using (DeflateStream streambis = new DeflateStream(stream, CompressionMode.Decompress))
+                    using (DeflateStream deflateStream = new DeflateStream(stream, CompressionMode.Decompress))
                     {
-                        result = new MessageParser<T>(() => new T()).ParseFrom(streambis);
+                        result = new MessageParser<T>(() => new T()).ParseFrom(deflateStream);
                     }
                 }
                 catch (Exception e)
