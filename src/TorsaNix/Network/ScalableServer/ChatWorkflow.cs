@@ -80,7 +80,7 @@ namespace TorsaNix.Network.ScalableServer
                 CodeSystem = code,
                 DateTime = DateTime.Now,
                 GlobalPlayerID = sender?.WWWId ?? 0,
-                ReceiptedIdList = recipientIds.ToList()
+                RecipientIds = recipientIds.ToList()
             };
         }
     }

@@ -11,7 +11,7 @@ namespace TorsaNix.Network.ScalableServer.Chat
 		public int CodeSystem { get; set; }
 		public DateTime DateTime { get; set; }
 		public int GlobalPlayerID { get; set; }
-		public List<int> ReceiptedIdList { get; set; }
+		public List<int> RecipientIds { get; set; }
 		/// <summary>
 		/// The game the entry was said in, 0 for the lobby.
 		/// </summary>
@@ -47,11 +47,11 @@ namespace TorsaNix.Network.ScalableServer.Chat
 			// This is the default display. DateInterpreter replaces it with a time for today's
 			// messages.
 			DateTimeInterpreted = raw.DateTime.ToShortDateString();
-			if(raw.ReceiptedIdList != null)
+			if(raw.RecipientIds != null)
 			{
 				// The list is copied, so later changes to the raw list don't reach the entry. A
 				// null list stays null.
-				ReceiptedIdList = new List<int>(raw.ReceiptedIdList);
+				RecipientIds = new List<int>(raw.RecipientIds);
 			}
 		}
 

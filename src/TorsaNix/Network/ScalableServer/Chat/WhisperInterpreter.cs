@@ -17,7 +17,7 @@ namespace TorsaNix.Network.ScalableServer.Chat
 		/// </summary>
 		public override void Interpret(ChatEntry entry)
 		{
-			if(!entry.IsFromMe && entry.ReceiptedIdList != null && entry.ReceiptedIdList.Count == 1)
+			if(!entry.IsFromMe && entry.RecipientIds != null && entry.RecipientIds.Count == 1)
 			{
 				entry.TextInterpreted = CoreApplication.Instance.LocalizationManager.GetLocalizedText("Chat.Whisper.Main") + entry.TextInterpreted;
 			}
