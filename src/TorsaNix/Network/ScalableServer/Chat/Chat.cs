@@ -130,10 +130,9 @@ namespace TorsaNix.Network.ScalableServer.Chat
 
 		private void AddChatEntry(ChatEntry entry)
 		{
-			int index = 0;
 			// Inserting at 0 keeps the newest entry first. For a history batch, the last raw entry
 			// ends up at index 0.
-			_entries.Insert(index, entry);
+			_entries.Insert(0, entry);
 
 			// This runs before trimming, so interpreters also see an entry that is about to be
 			// dropped.
@@ -142,8 +141,7 @@ namespace TorsaNix.Network.ScalableServer.Chat
 			// Removes from the tail, which holds the oldest entries.
 			while (_entries.Count > MessagesCountMaximum)
 			{
-				int removeIndex = _entries.Count - 1;
-				_entries.RemoveAt(removeIndex);
+				_entries.RemoveAt(_entries.Count - 1);
 			}
 		}
 

@@ -42,13 +42,13 @@ namespace TorsaNix.Network.ScalableServer.Chat
 			// text gives one empty word.
 			string [] sentenceParts = text.Split(_splitArray);
 			string spriteCode;
-			for (int entryIndex = 0; entryIndex < sentenceParts.Length; entryIndex++)
+			for (int wordIndex = 0; wordIndex < sentenceParts.Length; wordIndex++)
 			{
-				string entry = sentenceParts[entryIndex];
-				if(_modelToSpriteCode.TryGetValue(entry, out spriteCode))
+				string word = sentenceParts[wordIndex];
+				if(_modelToSpriteCode.TryGetValue(word, out spriteCode))
 				{
 					// A message made of one lone smiley is drawn at 250%.
-					sentenceParts[entryIndex] = ApplySmileyCode(spriteCode, sentenceParts.Length == 1);
+					sentenceParts[wordIndex] = ApplySmileyCode(spriteCode, sentenceParts.Length == 1);
 				}
 			}
 
