@@ -21,7 +21,7 @@ namespace TorsaNix.Network.RestApi {
 		{
 			// lastchange counts seconds from the Unix epoch. For example, 86400 becomes 1970-01-02
 			// 00:00 UTC.
-			DateTime timestamp = Epoch.AddSeconds (JsonUtility.FromJson<ShowcaseLastChangeJson> (_HTTPResponse.DataAsText).@data.lastchange);
+			DateTime timestamp = Epoch.AddSeconds (JsonUtility.FromJson<ShowcaseLastChangeJson> (_HTTPResponse.DataAsText).data.lastchange);
 
 			if (onCompletion != null)
 				onCompletion (new ShowcaseLastChange (timestamp), null);
