@@ -60,7 +60,6 @@ namespace TorsaNix.UserInterface
 
         private void _ConnectedToScalableServer()
         {
-            OAuthGate oAuthGate = CoreApplication.Instance.OAuthGate;
             ServerConnection serverConnection = CoreApplication.Instance.ScalableServerManager.ServerConnection;
             // The handler removes itself so a later connection does not subscribe the reply
             // handlers again.
