@@ -109,16 +109,14 @@ namespace TorsaNix.UserInterface
 			set {
 				if (_playerListPicker != null)
 				{
-					IPlayerListPicker oldPicker = _playerListPicker;
-					oldPicker.SelectedPlayersUpdated -= UpdatePlayers;
+					_playerListPicker.SelectedPlayersUpdated -= UpdatePlayers;
 				}
 				
 				_playerListPicker = value;
 				
 				if (_playerListPicker != null)
 				{
-					IPlayerListPicker newPicker = _playerListPicker;
-					newPicker.SelectedPlayersUpdated += UpdatePlayers;
+					_playerListPicker.SelectedPlayersUpdated += UpdatePlayers;
 				}
 			}
 		}

@@ -82,8 +82,7 @@ namespace TorsaNix.UserInterface
 			_playerToOwner.Clear();
 			_playerListFromRESTAPI.Clear();
 
-			var str = _searchOrFilterText;
-			var api = new UserSearchByLoginNameEndpoint(str, Extras.None, -1, -1, CoreApplication.Instance.OAuthGate);
+			var api = new UserSearchByLoginNameEndpoint(_searchOrFilterText, Extras.None, -1, -1, CoreApplication.Instance.OAuthGate);
 			api.Execute(this.EndPointResultProcess);
             _controller.ShowActivityIndicator();
         }
