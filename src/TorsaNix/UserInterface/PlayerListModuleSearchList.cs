@@ -39,7 +39,7 @@ namespace TorsaNix.UserInterface
 			
 			// Texts shorter than two characters send no query, but base.SearchOrFilter has already
 			// refiltered the last results.
-			if (_searchOrFilterText.Length < 2) 
+			if (_searchOrFilterText.Length < UserSearchByLoginNameEndpoint.kLoginMinimalLength) 
 			{
 				// A pending wait would query with the short text.
 				if (_coroutineRefresh != null)
