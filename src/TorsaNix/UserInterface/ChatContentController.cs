@@ -79,8 +79,8 @@ namespace TorsaNix.UserInterface
             set
             {
                 var nCenter = CoreApplication.Instance.NotificationCenter;
-                nCenter.RemoveObserver(this, "ChatHistoryReceivedNotification");
-                nCenter.RemoveObserver(this, "ChatEntryReceivedNotification");
+                nCenter.RemoveObserver(this, ChatHistoryReceivedNotification.Identifier);
+                nCenter.RemoveObserver(this, ChatEntryReceivedNotification.Identifier);
 
                 if (_chat != null)
                 {
@@ -107,8 +107,8 @@ namespace TorsaNix.UserInterface
                         _tableView.ReloadData();
                     }
 
-                    nCenter.AddObserver(this, "ChatHistoryReceivedNotification", ChatHistoryReceived, _chat);
-                    nCenter.AddObserver(this, "ChatEntryReceivedNotification", ChatEntryReceived, _chat);
+                    nCenter.AddObserver(this, ChatHistoryReceivedNotification.Identifier, ChatHistoryReceived, _chat);
+                    nCenter.AddObserver(this, ChatEntryReceivedNotification.Identifier, ChatEntryReceived, _chat);
 
                     foreach (var interpreter in _interpreters)
                     {

@@ -122,7 +122,7 @@ namespace TorsaNix.UserInterface
             _tabBar.OnTabBarDidSelectItem += _OnTabBarDidSelectItem;
 
             var notificationCenter = CoreApplication.Instance.NotificationCenter;
-            notificationCenter.AddObserver(this, "PlayerOverlayShowPlayerNotification", ShowPlayerNotification);
+            notificationCenter.AddObserver(this, PlayerOverlayShowPlayerNotification.Identifier, ShowPlayerNotification);
             notificationCenter.AddObserver(this, ShowPlayerListModuleNotification.Identifier, ShowModuleNotification);
             notificationCenter.AddObserver(this, BuddyLinkModifiedNotification.Identifier, ChangeBuddyLinkNotification);
             notificationCenter.AddObserver(this, IgnoredLinkModifiedNotification.Identifier, ChangeIgnoredLinkNotification);
@@ -142,7 +142,7 @@ namespace TorsaNix.UserInterface
             _tabBar.OnTabBarDidSelectItem -= _OnTabBarDidSelectItem;
 
             var notificationCenter = CoreApplication.Instance.NotificationCenter;
-            notificationCenter.RemoveObserver(this, "PlayerOverlayShowPlayerNotification");
+            notificationCenter.RemoveObserver(this, PlayerOverlayShowPlayerNotification.Identifier);
             notificationCenter.RemoveObserver(this, ShowPlayerListModuleNotification.Identifier);
             notificationCenter.RemoveObserver(this, BuddyLinkModifiedNotification.Identifier);
             notificationCenter.RemoveObserver(this, IgnoredLinkModifiedNotification.Identifier);
